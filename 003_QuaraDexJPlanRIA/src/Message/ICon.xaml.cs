@@ -1,0 +1,105 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using QuaraDex.JPlan.RIA.Cache;
+using System.Windows.Media.Imaging;
+
+namespace QuaraDex.JPlan.RIA.Message
+{
+    public partial class ICon : UserControl
+    {
+        /// <summary>
+        /// Applies only when the bound name is non-null and is not the logged-in user. The current
+        /// user's own icon is set to online by the UserName setter instead.
+        /// </summary>
+        private static void ItemsPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
+        {
+
+            if (args.NewValue != null && args.NewValue != Helper.CurrentUser.CurrentLoginUser.SoleName)
+            {
+                ICon c = (ICon)obj;
+
+                bool isonline = OnLineUserManage.GetUserIsOnLine(args.NewValue.ToString());
+                if (isonline)
+                {
+                    c.SetImage("OnLine2");
+                }
+                else
+                {
+                    c.SetImage("OffLine2");
+                }
+            }
+
+
+        }
+
+        /// <summary>
+        /// Binding sets the dependency property directly and skips this setter. In that case the
+        /// "own user shows online" branch never runs, and the icon stays empty for the current
+        /// user.
+        /// </summary>
+        public string UserName
+        {
+            get { return (string)GetValue(UserNameProperty); }
+            set { 
+                SetValue(UserNameProperty, value);
+                if (UserName == Helper.CurrentUser.CurrentLoginUser.SoleName)
+                {
+                    this.SetImage("OnLine2");
+                }
+
+            }
+        }
+
+        public static readonly DependencyProperty UserNameProperty =
+            DependencyProperty.Register("UserName", typeof(string), typeof(ICon), new PropertyMetadata(ItemsPropertyChangedCallback));
+
+        public ICon()
+        {
+            this.InitializeComponent();
+
+            // Each instance subscribes to a static event and never unsubscribes. Every created
+            // icon therefore stays referenced by OnLineUserManage and keeps reacting to updates.
+            OnLineUserManage.UserOnLineStatusUpdateEvent += new EventHandler<OnLineUserManage.UpdateEventArgs>((o, args) =>
+            {
+                if (args.UserName != ""  && args.UserName == this.UserName)
+                {
+                    // ActionType values other than "on" and "off" leave the image unchanged.
+                    if (args.ActionType == "on")
+                    {
+                        this.SetImage("OnLine2");
+                    }
+                    else if (args.ActionType == "off")
+                    {
+                        this.SetImage("OffLine2");
+                    }
+
+
+                }
+
+   
+            });
+        }
+
+        /// <summary>
+        /// Title:SetImage
+        /// Description:显示不同的状态图片
+        /// </summary>
+        /// <param name="imageName"></param>
+        public void SetImage(string imageName)
+        {
+            // The tooltip follows the image name: any name containing "Off" counts as offline, and
+            // every other name as online.
+            if(imageName.Contains("Off")==true){
+                ToolTipService.SetToolTip(this.image1, "离线");
+            }
+            else
+            {
+                ToolTipService.SetToolTip(this.image1, "在线");
+            }
+            this.image1.Source = new BitmapImage(new Uri("/QuaraDex.JPlan.RIA;component/Themes/Image/" + imageName + ".png", UriKind.RelativeOrAbsolute));
+        }
+    }
+}
