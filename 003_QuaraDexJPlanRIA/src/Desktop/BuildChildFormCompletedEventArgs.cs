@@ -6,7 +6,6 @@ using System.Windows.Media.Animation;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.JPlan.RIA.Desktop;
 using QuaraDex.JPlan.RIA.ViewModel;
-using QuaraDex.JPlan.DTO.MainForm;
 
 namespace QuaraDex.JPlan.RIA.Desktop
 {

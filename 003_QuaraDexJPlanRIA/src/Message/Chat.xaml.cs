@@ -9,7 +9,6 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using QuaraDex.JPlan.DTO.Authentication;
-using QuaraDex.JPlan.DTO.Diagnostics;
 using QuaraDex.JPlan.RIA.Cache;
 using QuaraDex.JPlan.RIA.Desktop;
 using QuaraDex.JPlan.RIA.Desktop.DragAndDrop;

@@ -9,7 +9,6 @@ using QuaraDex.JPlan.DTO.Task;
 using System.Threading;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.Common.Windows;
-using QuaraDex.JPlan.DTO.Task.Query;
 using QuaraDex.JPlan.RIA.ServiceProxy.TaskService;
 
 namespace QuaraDex.JPlan.RIA.Task

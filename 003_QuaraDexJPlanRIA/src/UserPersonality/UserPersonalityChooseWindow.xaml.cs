@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Telerik.Windows.Controls;
-using QuaraDex.JPlan.DTO.Common;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.JPlan.RIA.ServiceProxy.AuthenticationService;
 using QuaraDex.JPlan.DTO.Authentication;
