@@ -67,12 +67,20 @@ namespace QuaraDex.JPlan.RIA
 
         private void PassWordTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Enter) LoginAction();
+            if (e.Key == Key.Enter)
+            {
+                CurrentClickButtonName = "LoginButton";
+                LoginAction();
+            }
         }
 
         private void PassWordTextBox_KeyDown1(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Enter) LoginAction1();
+            if (e.Key == Key.Enter)
+            {
+                CurrentClickButtonName = "LoginButton1";
+                LoginAction1();
+            }
         }
 
         private void LoginButton_Click(object sender, RoutedEventArgs e)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using QuaraDex.JPlan.RIA.ServiceProxy.AuthenticationService;
-using QuaraDex.JPlan.RIA.Log;
 using QuaraDex.JPlan.DTO.Authentication;
 
 namespace QuaraDex.JPlan.RIA.Cache

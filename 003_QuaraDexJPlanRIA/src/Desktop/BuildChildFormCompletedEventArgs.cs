@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.JPlan.RIA.Desktop;
-using QuaraDex.JPlan.RIA.ViewModel;
 
 namespace QuaraDex.JPlan.RIA.Desktop
 {

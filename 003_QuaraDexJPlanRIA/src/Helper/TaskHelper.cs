@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using QuaraDex.JPlan.DTO;
-using QuaraDex.JPlan.Client.Service.CustomModel;
 using QuaraDex.JPlan.RIA.Desktop;
 using QuaraDex.JPlan.DTO.Task;
 

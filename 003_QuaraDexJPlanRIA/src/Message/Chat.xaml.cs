@@ -15,18 +15,11 @@ using QuaraDex.JPlan.RIA.Desktop.DragAndDrop;
 using QuaraDex.JPlan.RIA.Helper;
 using QuaraDex.JPlan.RIA.ServiceProxy.AuthenticationService;
 using QuaraDex.JPlan.RIA.ServiceProxy.MessageService;
-using QuaraDex.JPlan.RIA.ServiceProxy.WCFHelper;
-using QuaraDex.JPlan.RIA.Utility;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.JPlan.DTO.Message;
 using System.Windows.Threading;
 using System.Reflection;
 using System.Windows.Browser;
-using QuaraDex.JPlan.RIA.Modality;
-using QuaraDex.JPlan.RIA.Model;
-using QuaraDex.JPlan.RIA.ViewModel.ModalityTaskProcess;
-using QuaraDex.JPlan.RIA.ViewModel.ModalityApply;
-using QuaraDex.JPlan.RIA.Core;
 
 namespace QuaraDex.JPlan.RIA.Message
 {

@@ -6,7 +6,6 @@ using QuaraDex.JPlan.RIA.Cache;
 using QuaraDex.JPlan.DTO.Message;
 using QuaraDex.JPlan.DTO.Authentication;
 using QuaraDex.JPlan.RIA.Helper;
-using QuaraDex.JPlan.RIA.Message.View;
 using QuaraDex.JPlan.RIA.Desktop;
 
 namespace QuaraDex.JPlan.RIA.Message

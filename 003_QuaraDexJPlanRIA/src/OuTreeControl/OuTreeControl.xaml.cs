@@ -10,7 +10,6 @@ using System.Windows.Browser;
 using QuaraDex.JPlan.DTO.Authentication;
 using System.Windows.Input;
 using System.Windows.Media;
-using QuaraDex.JPlan.RIA.OrgUser;
 using QuaraDex.JPlan.RIA.Cache;
 
 namespace QuaraDex.JPlan.RIA.OuTreeControl

@@ -4,7 +4,6 @@ using System.Windows.Media.Animation;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.ScheduleView;
 using Telerik.Windows.Data;
-using QuaraDex.JPlan.RIA.Converter;
 using QuaraDex.JPlan.RIA.Helper;
 
 

@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using QuaraDex.JPlan.DTO.Task;
 using System.Threading;
 using QuaraDex.JPlan.IRIA;
-using QuaraDex.Common.Windows;
 using QuaraDex.JPlan.RIA.ServiceProxy.TaskService;
 
 namespace QuaraDex.JPlan.RIA.Task

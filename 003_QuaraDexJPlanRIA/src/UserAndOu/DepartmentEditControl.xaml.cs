@@ -6,7 +6,6 @@ using QuaraDex.JPlan.DTO.Authentication;
 using QuaraDex.JPlan.IRIA;
 using QuaraDex.Silverlight.Validation.CustomizeValidationFramework;
 using QuaraDex.JPlan.RIA.Cache;
-using QuaraDex.JPlan.RIA.JPlanModel;
 using QuaraDex.JPlan.RIA.ServiceProxy;
 using QuaraDex.JPlan.RIA.ServiceProxy.AuthenticationService;
 using QuaraDex.JPlan.DTO.CustomModel;
