@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows;
 using QuaraDex.JPlan;
@@ -32,6 +33,15 @@ namespace QuaraDex.JPlan.IRIA
         /// The initial expression to be run once open/reacvate the form
         /// </summary>
         string InitExpr { get; set;  }
+        /// <summary>
+        /// Width and height the window opens with; null leaves the window's own default
+        /// </summary>
+        double? DefaultWidth { get; }
+        double? DefaultHeight { get; }
+        /// <summary>
+        /// Hands the form its start-up arguments before it is shown
+        /// </summary>
+        void InitForm(Dictionary<string, string> initArguments);
 
     }
 }

@@ -12,6 +12,10 @@ namespace QuaraDex.JPlan.IRIA
         /// Opens a window by its id string and hands it the start-up expression.
         /// </summary>
         void OpenWindow(string childFormId, string initExpr); 
+        /// <summary>
+        /// Opens a window by its id string and hands it the start-up arguments.
+        /// </summary>
+        void OpenWindow(string childFormId, System.Collections.Generic.Dictionary<string, string> initArguments);
         void ApplyChildFormNewSize(IChildForm childForm); 
     } 
 

@@ -181,8 +181,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
         /// <param name="childForm">子窗体</param>
         public void CloseWindow(IChildForm childForm)
         {
-            // If no window holds childForm, Index stays 0 and the first window is closed.
-            int Index = 0;
+            // If no window holds childForm (e.g. it was moved into EasyPad), nothing is closed.
+            int Index = -1;
 
             foreach (UIElement child in _windowCanvas.Children)
             {
@@ -194,7 +194,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 }
             }
 
-            CloseWindowAndBar(Index);
+            if (Index >= 0)
+                CloseWindowAndBar(Index);
         }
 
         public void DoSendMessageToEveryForm(IChildForm sender, string sendTo, Dictionary<string, object> messages)

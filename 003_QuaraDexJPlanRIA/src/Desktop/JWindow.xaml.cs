@@ -201,7 +201,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
             //动画效果,缩小到最小化按钮所在的位置,这时候,把当前窗体禁用,并且不出现在CanvasButton中 , 当点击CanvasButton上的按钮时,再恢复该页面
             State = WindowState.Min;
             Storyboard storyboard = new Storyboard();
-            FormAnimationFiller.FillScaleTransform(this, storyboard, 1, scaleTo, 100);      //缩放
+            FormAnimationFiller.FillScaleTransform(this, storyboard, 1, scaleTo, 100, false);      //缩放
             FormAnimationFiller.FillLocalityTransform(this, storyboard, topTo, leftTo, 200);//位置,大小, 因为是缩小一个逼真的效果,所以宽度也应该缩小，高度和位置不需要重新指定，需要再已经在缩放里面已经指定了
 
             storyboard.Completed += new EventHandler(MinimizeForm_Completed); //把所有的子窗体都禁止出现
@@ -228,8 +228,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
 
                 //动画,当再次重新选择CanvasButton上的元素时出现,把当前MDIForm的Visibility状态变为Visible，并且让子窗体恢复原态
                 Storyboard storyboard = new Storyboard();
-                // The scale animation runs from 1 to DOUBLE_MinWidth, the minimum width constant.
-                FormAnimationFiller.FillScaleTransform(this, storyboard, 1, DOUBLE_MinWidth);       //缩放
+                // Scales back from the minimised size to full size.
+                FormAnimationFiller.FillScaleTransform(this, storyboard, 1, 100, false);       //缩放
                 FormAnimationFiller.FillLocalityTransform(this, storyboard, _userSetTop, _userSetLeft, 100);//位置,大小
                 this.Visibility = System.Windows.Visibility.Visible;   //更换为可见
                 storyboard.Begin();
@@ -248,8 +248,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
             PART_RestoreButton.Visibility = System.Windows.Visibility.Visible;
 
             Storyboard storyboard = new Storyboard();
-            FormAnimationFiller.FillSizeTransform(this, storyboard, this.MaxHeight, this.MaxWidth);//设置位置,大小
-            FormAnimationFiller.FillLocalityTransform(this, storyboard, 0, 0);                          //位置,大小
+            FormAnimationFiller.FillSizeTransform(this, storyboard, this.MaxHeight, this.MaxWidth, _duration);//设置位置,大小
+            FormAnimationFiller.FillLocalityTransform(this, storyboard, 0, 0, _duration);                          //位置,大小
             storyboard.Completed += new EventHandler(maximizeStoryboard_Completed);
             storyboard.Begin();
         }
@@ -291,8 +291,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
 
             //层叠 -- 改变大小和横纵间距
             Storyboard storyboard = new Storyboard();
-            FormAnimationFiller.FillSizeTransform(this, storyboard, newHeight, newWidth);       //缩放
-            FormAnimationFiller.FillLocalityTransform(this, storyboard, newTop, newLeft);       //位置
+            FormAnimationFiller.FillSizeTransform(this, storyboard, newHeight, newWidth, _duration);       //缩放
+            FormAnimationFiller.FillLocalityTransform(this, storyboard, newTop, newLeft, _duration);       //位置
             storyboard.Begin();
         }
 

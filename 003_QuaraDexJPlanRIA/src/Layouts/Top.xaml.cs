@@ -51,6 +51,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
 
             var stackPanel = new StackPanel();
             stackPanel.Children.Add(new SilverDock());
+            NaviBar.LoadNaviList(listMenus);
             TextBlock textBlockPlanServic = new TextBlock();
             textBlockPlanServic.Text = "平台客服";
             textBlockPlanServic.Width = 60;

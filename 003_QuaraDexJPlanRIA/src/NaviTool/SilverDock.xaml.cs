@@ -73,6 +73,7 @@ namespace QuaraDex.JPlan.RIA.NaviTool
         void LayoutRoot_MouseLeave(object sender, MouseEventArgs e)
         {
             this.LayoutRoot.Children.Clear();
+            this.items.Clear();
             this.LoadDock();
         }
         
