@@ -23,6 +23,9 @@ namespace QuaraDex.JPlan.RIA.InstallAndUpdate
             Application.Current.CheckAndDownloadUpdateCompleted += new CheckAndDownloadUpdateCompletedEventHandler(
                 Current_CheckAndDownloadUpdateCompleted);
             Application.Current.CheckAndDownloadUpdateAsync();
+            // Opened from the login's install button, a user action, so the client may install itself.
+            if (Application.Current.InstallState == InstallState.NotInstalled)
+                Application.Current.Install();
         }
 
         private void Current_CheckAndDownloadUpdateCompleted(object sender, CheckAndDownloadUpdateCompletedEventArgs e)

@@ -259,6 +259,8 @@ namespace QuaraDex.JPlan.RIA.Message
             }
 
             avatarOfUser.User = CurrentUser.CurrentLoginUser;
+            newTask.Actor = Cache.AuthenticationCacheManager.Current.GetUser(Chatters[0]);
+            MsgCenter.AddLiveWindow(new MsgCenter.ChatMark() { Partners = Chatters });
 
             MsgCenter.GetMessageEventHandler += new EventHandler<MsgCenter.GetMessageEventArgs>((obj, args) =>
             {
@@ -340,6 +342,7 @@ namespace QuaraDex.JPlan.RIA.Message
                     SendMessage(txtMessage.Text);
                     AddObjectToBoard(CurrentUser.CurrentLoginUser.DisplayName + "  " + DateTime.Now.ToString("HH:mm:ss"), typeof(Run));//"发送时间"
                     AddObjectToBoard(" " + txtMessage.Text, typeof(Run));
+                    txtMessage.Text = "";
                     
                 }
             }
@@ -400,9 +403,14 @@ namespace QuaraDex.JPlan.RIA.Message
                             strMsg = strMsg.Substring(n1, n2 - n1);
 
                             btn.Content = "查看新任务";
+                            string taskId = strMsg;
                             btn.Click += delegate
                             {
                                 btn.IsEnabled = false;
+                                Dictionary<string, string> taskArguments = new Dictionary<string, string>();
+                                taskArguments.Add("OP", "Edit");
+                                taskArguments.Add("TaskId", taskId);
+                                DesktopManager.Current.OpenWindow("MainApp_TaskEdit", taskArguments);
                             };
                         }
                         else if (strMsg.Contains("$uid$"))
@@ -479,9 +487,6 @@ namespace QuaraDex.JPlan.RIA.Message
                                 run.Text = MsgHelper.DelEnter(strContent);
                                 paragraph.Inlines.Add(run);
                                 txtChatContent.Blocks.Add(paragraph);
-                                // Each text block that is added also empties the input box,
-                                // including blocks for incoming messages.
-                                txtMessage.Text = "";
                             });
                     }
                 }

@@ -11,7 +11,7 @@ namespace QuaraDex.JPlan.RIA.Message
 {
     /// <summary>
     /// 消息索引：没有打开对话窗口的来信在这里标记（MsgCenter 的 AddMarkLabel / UpdateMarkLabel），
-    /// 点击标记打开对话窗口并带上未读消息。
+    /// 点击标记打开对话窗口并带上未读消息；下面的通讯录双击联系人开始一对一对话。
     /// </summary>
     public partial class MessageIndex : UserControl
     {
@@ -28,6 +28,14 @@ namespace QuaraDex.JPlan.RIA.Message
         public MessageIndex()
         {
             InitializeComponent();
+            addressList.TreeviewDoubleClickUser += user =>
+            {
+                if (user.SoleName == CurrentUser.CurrentLoginUser.SoleName) return;
+                Dictionary<string, string> arguments = new Dictionary<string, string>();
+                arguments.Add("partner", user.SoleName);
+                DesktopManager.Current.OpenWindow("MainApp_Chat", arguments);
+            };
+            addressList.IsLoadTreeView();
             MsgCenter.GetMessageEventHandler += (o, e) =>
             {
                 if (e.ReceiverObj != MsgCenter.ReceiverType.LiveWindow)

@@ -34,6 +34,7 @@ namespace QuaraDex.JPlan.RIA.Message
 
         void lblSendMsg_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            this.AddControl(new SendMail());
         }
         void lblMyMsgs_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {

@@ -92,14 +92,15 @@ namespace QuaraDex.JPlan.RIA.Message
         /// </summary>
         public static void Register()
         {
-            // Replaces the shared proxy, and SendMessage replaces it as well. Whichever call ran
-            // last owns the field.
-            proxy = new MessageServiceClient();
-            proxy.RegisterCompleted += (o, e) =>
+            // A client of its own, so that SendMessage, which replaces the shared proxy, cannot
+            // take the receive handler away from the registered session.
+            MessageServiceClient registered = new MessageServiceClient();
+            proxy = registered;
+            registered.RegisterCompleted += (o, e) =>
             {
                 // The receive handler is attached only after registration completes, and it is
                 // attached again on every completed registration.
-                proxy.GetMessagesReceived += (obj, args) =>
+                registered.GetMessagesReceived += (obj, args) =>
                 {
                     // With no subscriber, incoming messages are dropped entirely, including group
                     // invitations that would open a window.
@@ -114,7 +115,7 @@ namespace QuaraDex.JPlan.RIA.Message
             };
             // Registration is keyed by the signed-in user's SoleName, so CurrentLoginUser must be
             // set before Register is called.
-            proxy.RegisterAsync(CurrentUser.CurrentLoginUser.SoleName); 
+            registered.RegisterAsync(CurrentUser.CurrentLoginUser.SoleName); 
         }
 
 
@@ -187,14 +188,11 @@ namespace QuaraDex.JPlan.RIA.Message
                         // With only one marker, indexFirst equals indexLast and the result is
                         // empty.
                         string str = message.Content.Substring(indexFirst, indexLast - indexFirst).Replace("$users$", "");
-                        // Drops the signed-in user's name from the list, leaving an empty entry
-                        // that the split below skips. This is plain text replacement, so it also
-                        // cuts that name out of any longer name that contains it.
-                        str = str.Replace(CurrentUser.CurrentLoginUser.SoleName, "");
+                        // Drops the signed-in user's name from the list; only whole names match.
                         string users = string.Empty;
                         foreach (string s in str.Split(','))
                         {
-                            if (s != "")
+                            if (s != "" && s != CurrentUser.CurrentLoginUser.SoleName)
                             {
                                 users += s + ",";
                             }

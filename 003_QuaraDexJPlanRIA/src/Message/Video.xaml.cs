@@ -18,14 +18,14 @@ namespace QuaraDex.JPlan.RIA.Message
         public string User
         {
             get { return _user; }
-            set { _user = value; }
+            set { _user = value; lblUser.Content = value; }
         }
         private string _partner;
 
         public string Partner
         {
             get { return _partner; }
-            set { _partner = value; }
+            set { _partner = value; lblPartner.Content = value; }
         }
         private CaptureSource source = new CaptureSource();
 
@@ -41,9 +41,8 @@ namespace QuaraDex.JPlan.RIA.Message
             InitializeComponent();
             try
             {
-                lblUser.Content = User;
-                lblPartner.Content = Partner;
                 proxy = new VideoServiceClient();
+                proxy.SendVideoCompleted += (se, ev) => { };
                 //定时发送视频
                 proxy.GetVideosReceived += new EventHandler<GetVideosReceivedEventArgs>(proxy_GetVideosReceived);
                 timerForSend = new DispatcherTimer();
@@ -51,6 +50,12 @@ namespace QuaraDex.JPlan.RIA.Message
                 timerForSend.Interval = new TimeSpan(0, 0, 0, 0, 100);
                 timerForSend.Tick += new EventHandler(timer_Tick);
                 timerForSend.Start();
+                // Closing the window stops sending and releases the camera.
+                this.Closed += (se, ev) =>
+                {
+                    timerForSend.Stop();
+                    source.Stop();
+                };
                
                 //摄像头
                 if (source != null)
@@ -97,7 +102,6 @@ namespace QuaraDex.JPlan.RIA.Message
                 vInput.PartnerName = Partner;
                 vInput.UserName = User;
                 vInput.VideoByte = ms.GetBuffer();
-                proxy.SendVideoCompleted += (se, ev) => { };
                 // The send is fire-and-forget; the timer never waits for the previous frame to
                 // finish.
                 proxy.SendVideoAsync(vInput);
