@@ -75,7 +75,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             JAppointment appointment = e.Appointment as JAppointment;
             appointment.OwnerId = OwnerId;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show("添加成功！");});            
+            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show(e1.Error == null ? "添加成功！" : "添加失败！");});            
             client.CreateAppointmentAsync(ScheduleHelper.ConvertAppointmentToNewData(appointment));
         }
 
@@ -83,7 +83,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
         {
             JAppointment appointment = e.Appointment as JAppointment;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("删除成功！"); });            
+            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "删除成功！" : "删除失败！"); });            
             client.DeleteAppointmentAsync(new Guid(appointment.UniqueId));
         }
 
@@ -97,7 +97,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             Guid id = new Guid(appointment.UniqueId);
             AppointmentDTO dto = ScheduleHelper.ConvertAppointmentToNewData(appointment);
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("编辑成功！"); });            
+            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "编辑成功！" : "编辑失败！"); });            
             client.ModifyAppointmentAsync(dto);
         }
 

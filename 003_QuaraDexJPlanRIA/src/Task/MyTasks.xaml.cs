@@ -78,7 +78,7 @@ namespace QuaraDex.JPlan.RIA.Task
             initArguments.Add("TaskId", dto.Id.ToString());
             initArguments.Add("CurrentlyUserId", _CurrentlyUserId);
 
-            if (dto.TaskOrigin.ClientTypeInt == DTO.Task.ClientType.WinForm)
+            if (dto.TaskOrigin.ClientTypeInt == DTO.Task.ClientType.Silverlight)
                 DesktopManager.Current.OpenWindow(dto.TaskOrigin.TargetFormId, initArguments);
         }
 
