@@ -34,12 +34,11 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
 				query = query.Where(c => c.SortName.StartsWith(searcher.NameLike));
 			}
 
-			// Only the department and position types filter anything here. Leaving either out of
-			// the list removes WorkGroupDTO or PositionDTO units, and all other unit types always
-			// pass.
+			// Only the group and position types filter anything here. Leaving either out of the
+			// list removes WorkGroupDTO or PositionDTO units, and all other unit types always pass.
 			if (searcher.TypeListEqual != null)
 			{
-				if (!searcher.TypeListEqual.Contains(OrganizationType.部门))
+				if (!searcher.TypeListEqual.Contains(OrganizationType.组))
 				{
 					query = query.Where(c => !(c is WorkGroupDTO));
 				}

@@ -170,7 +170,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// </summary>
         private void ShowTreeView()
         {
-            OrganizationSearcher ouSearch = new OrganizationSearcher();
+            QuaraDex.JPlan.DTO.CustomModel.OrganizationSearcher ouSearch = new QuaraDex.JPlan.DTO.CustomModel.OrganizationSearcher();
             List<OrganizationType> ouTypeList = new List<OrganizationType>();
             // When neither flag is set, the type list stays empty and is passed to the searcher as
             // it is.
@@ -185,7 +185,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// <summary>
         /// 获得树型机构
         /// </summary>
-        private void GetOrganizationBySearcher(OrganizationSearcher ouSearch)
+        private void GetOrganizationBySearcher(QuaraDex.JPlan.DTO.CustomModel.OrganizationSearcher ouSearch)
         {
             // The unit list is loaded in full here and then filtered per parent during recursion.
             // The old nodes are cleared first so that reloading does not duplicate roots.
@@ -311,7 +311,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// <param name="ou"></param>
         private void ShowUser(OrganizationDTO ou)
         {
-            UserSearcher userInfoSearch = new UserSearcher();
+            QuaraDex.JPlan.DTO.CustomModel.UserSearcher userInfoSearch = new QuaraDex.JPlan.DTO.CustomModel.UserSearcher();
             userInfoSearch.OrganizationId = ou.Id;
             GetUserBySearcher(userInfoSearch);
         }
@@ -321,7 +321,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// 得到用户根据节点
         /// </summary>
         /// <param name="userInfoSearch"></param>
-        private void GetUserBySearcher(UserSearcher userInfoSearch)
+        private void GetUserBySearcher(QuaraDex.JPlan.DTO.CustomModel.UserSearcher userInfoSearch)
         {
             if (item != null)
             {

@@ -101,9 +101,9 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
             dic.Add("ouId", treeNodeData.Id.ToString()); // 部门或用户ID
             dic.Add("op", "Edit");
 
-            // Edit passes the enum name of the node type, while add passes a single letter code,
-            // so the edit form sees two formats under the same key.
-            dic.Add("outype", treeNodeData.OuType.ToString());
+            // The same letter code as the add path: the enum's names are aliases, so its
+            // ToString is not a fixed name.
+            dic.Add("outype", treeNodeData is PositionDTO ? "P" : treeNodeData is WorkGroupDTO ? "G" : "D");
 
             DesktopManager.Current.OpenWindow(strDepartmentInfo, dic);
         }

@@ -118,7 +118,13 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
             {
                 // The panel is rebuilt from scratch and index restarts at 1. Each entry gets the
                 // names "tbN" and "imgN" with the same N, which the remove handler relies on.
+                // The picked lists and the height are rebuilt with it, so repeated picks do not
+                // pile up.
                 ouStackPanel.Children.Clear();
+                userlist.Clear();
+                oulist.Clear();
+                LayoutRoot.Height = 35;
+                ouStackPanel.Height = 25;
 
                 int index = 1;
                      

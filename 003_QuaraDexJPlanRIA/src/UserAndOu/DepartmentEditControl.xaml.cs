@@ -81,9 +81,27 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                     // client and does not fire for later saves.
                     AuthenticationServiceClient client = new AuthenticationServiceClient();
 
-                    // Every branch creates a new unit under OuID, even when the form was opened to
-                    // show an existing one. An OuType other than D, G or P sends nothing and gives
-                    // no feedback.
+                    // Saving the properties of an existing unit changes that unit rather than
+                    // creating another one under it.
+                    if (op != "Add")
+                    {
+                        OrganizationDTO ou = AuthenticationCacheManager.Current.OuDictionary[OuID.ToString()];
+                        ou.SortName = sortName;
+                        ou.SoleName = longName;
+                        EventHandler<System.ComponentModel.AsyncCompletedEventArgs> modified = (o, eventarg1) =>
+                        {
+                            if (eventarg1.Error == null) Completed(); else Error();
+                        };
+                        client.ModifyDepartmentCompleted += modified;
+                        client.ModifyWorkGroupCompleted += modified;
+                        client.ModifyPositionCompleted += modified;
+                        if (ou is PositionDTO) client.ModifyPositionAsync((PositionDTO)ou);
+                        else if (ou is WorkGroupDTO) client.ModifyWorkGroupAsync((WorkGroupDTO)ou);
+                        else client.ModifyDepartmentAsync((DepartmentDTO)ou);
+                        return;
+                    }
+
+                    // An OuType other than D, G or P sends nothing and gives no feedback.
                     switch (OuType)
                     {
                         case "D":

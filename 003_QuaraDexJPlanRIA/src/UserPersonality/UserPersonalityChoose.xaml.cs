@@ -40,7 +40,7 @@ namespace QuaraDex.JPlan.RIA.UserPersonality
         {
             _items[e.DTO.Id].ChangeToChoosed();
             // Guid.Empty means that no item has been chosen yet.
-            if (_choosedItemId != Guid.Empty)
+            if (_choosedItemId != Guid.Empty && _choosedItemId != e.DTO.Id)
                 _items[_choosedItemId].ChangeToDefault();
             _choosedItemId = e.DTO.Id;
             this.ChoosePersonality = e.DTO;
