@@ -95,7 +95,6 @@ namespace QuaraDex.JPlan.RIA.Message
             // A client of its own, so that SendMessage, which replaces the shared proxy, cannot
             // take the receive handler away from the registered session.
             MessageServiceClient registered = new MessageServiceClient();
-            proxy = registered;
             registered.RegisterCompleted += (o, e) =>
             {
                 // The receive handler is attached only after registration completes, and it is
