@@ -18,6 +18,7 @@ namespace QuaraDex.JPlan.RIA
         public event EventHandler LoginSuccessed;
         private const string DefaultIconUrl = "/Resources/UserIcon/NewUser.png";
         private string CurrentClickButtonName = string.Empty;
+        private AuthenticationServiceClient service;
 
         public Login()
         {
@@ -118,7 +119,7 @@ namespace QuaraDex.JPlan.RIA
 
         private void CheckLoginByUserNameAndPwd(string username, string password)
         {
-            var service = new AuthenticationServiceClient();
+            service = new AuthenticationServiceClient();
             #region 登录
             service.LoginCompleted += (o, e) =>
             {
@@ -182,6 +183,14 @@ namespace QuaraDex.JPlan.RIA
                 }
             };
             #endregion
+        }
+
+        /// <summary>
+        /// Closes the session that logged in, so the server takes the user offline.
+        /// </summary>
+        public void CloseSession()
+        {
+            service.CloseAsync();
         }
 
         private void buttonChange_Click(object sender, RoutedEventArgs e)

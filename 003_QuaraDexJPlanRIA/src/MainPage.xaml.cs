@@ -1,7 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using QuaraDex.JPlan.RIA.Desktop;
+using QuaraDex.JPlan.RIA.Helper;
 using QuaraDex.JPlan.RIA.Message;
+using QuaraDex.JPlan.RIA.UserPersonality;
 
 namespace QuaraDex.JPlan.RIA
 {
@@ -11,6 +14,8 @@ namespace QuaraDex.JPlan.RIA
     /// </summary>
     public partial class MainPage : UserControl
     {
+        private Login loggedIn;
+
         public MainPage()
         {
             InitializeComponent();
@@ -20,12 +25,29 @@ namespace QuaraDex.JPlan.RIA
 
         void Login_LoginSuccessed(object sender, EventArgs e)
         {
-            LayoutRoot.Children.Remove((UIElement)sender);
+            loggedIn = (Login)sender;
+            LayoutRoot.Children.Remove(loggedIn);
             MsgCenter.Register();
+
+            // First login: the user chooses a personality template before going on.
+            if (CurrentUser.CurrentLoginUser.UserPersonality == null)
+            {
+                UserPersonalityChooseWindow chooser = new UserPersonalityChooseWindow();
+                chooser.OnChoosed += (o, args) => CurrentUser.Current.UpdatePersonality(args.UserPersonality);
+                chooser.ShowDialog();
+            }
         }
 
+        /// <summary>
+        /// The previous user goes offline, stops receiving messages here and leaves no window
+        /// open; a new Login covers the layout, which rebuilds when the next user has logged in.
+        /// </summary>
         void LoginHelper_ReLogin(object sender, LoginHelper.ReLoginEventArgs e)
         {
+            loggedIn.CloseSession();
+            MsgCenter.Unregister();
+            DesktopManager.Current.CloseAllWindow();
+
             Login relogin = new Login();
             Grid.SetRowSpan(relogin, 2);
             relogin.LoginSuccessed += Login_LoginSuccessed;

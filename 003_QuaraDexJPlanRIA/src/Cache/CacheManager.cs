@@ -45,7 +45,9 @@ namespace QuaraDex.JPlan.RIA.Cache
         private void NewLoaded()
         {
             loadedCount++;
-            if (loadedCount == 3)
+            // The app cache, the user cache and the login make three; each later login (switching
+            // user) raises OnLoaded again, so Top and Center rebuild for the new user.
+            if (loadedCount >= 3)
             {
                 IsLoaded = true;
                 OnLoaded(this, new EventArgs());

@@ -466,6 +466,15 @@ namespace QuaraDex.JPlan.RIA.Desktop
         }
 
         /// <summary>
+        /// Closes every window; each close re-indexes the windows after it when it completes.
+        /// </summary>
+        public void CloseAllWindow()
+        {
+            for (int i = _windowCanvas.Children.Count - 1; i >= 0; i--)
+                CloseWindowAndBar(i);
+        }
+
+        /// <summary>
         /// 窗体最小化
         /// </summary>
         public void MinimizeWindow(int index)

@@ -42,11 +42,13 @@ namespace QuaraDex.JPlan.RIA.Layouts
 
             var listMenu = AppCacheManager.Current.NavigationDictionary.ToList();
             var listMenus = new List<NavigationDTO>();
-            // Takes at most the first ten navigation entries in dictionary enumeration order;
-            // fewer if the cache holds fewer.
-            for (int k = 0; k < 10 && k < listMenu.Count; k++)
+            // Takes at most the first ten navigation entries, in dictionary enumeration order, that
+            // open a form and that the user may open; fewer if the cache holds fewer.
+            for (int k = 0; listMenus.Count < 10 && k < listMenu.Count; k++)
             {
-                listMenus.Add(listMenu[k].Value);
+                NavigationDTO nav = listMenu[k].Value;
+                if (nav.TargetFormId != null && nav.TargetFormId != "" && (nav.PermissionRule == null || AuthenticationHelper.Check(nav.PermissionRule)))
+                    listMenus.Add(nav);
             }
 
             var stackPanel = new StackPanel();

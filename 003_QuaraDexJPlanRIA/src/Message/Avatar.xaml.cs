@@ -30,12 +30,12 @@ namespace QuaraDex.JPlan.RIA.Message
             };
             this.spOperate.Children.Add(btnQuit);
 
-            // This button is wired up but never added to spOperate, so it never appears.
             Button btnRelogin = new Button();
             btnRelogin.Content = "切换用户";
             btnRelogin.Click += (obj, args) => {
                 LoginHelper.DoReLogin();
             };
+            this.spOperate.Children.Add(btnRelogin);
 
             this.Loaded += new RoutedEventHandler(Avatar_Loaded);
         }

@@ -95,6 +95,7 @@ namespace QuaraDex.JPlan.RIA.Message
             // A client of its own, so that SendMessage, which replaces the shared proxy, cannot
             // take the receive handler away from the registered session.
             MessageServiceClient registered = new MessageServiceClient();
+            registration = registered;
             registered.RegisterCompleted += (o, e) =>
             {
                 // The receive handler is attached only after registration completes, and it is
@@ -118,6 +119,17 @@ namespace QuaraDex.JPlan.RIA.Message
         }
 
 
+        /// <summary>
+        /// Closes the registered session, so the server sends no more of this user's messages here.
+        /// </summary>
+        public static void Unregister()
+        {
+            if (registration != null)
+                registration.CloseAsync();
+            registration = null;
+        }
+
+        private static MessageServiceClient registration;
         private static MessageServiceClient proxy;
 
         #region Message Receive
