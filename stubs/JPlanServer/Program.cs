@@ -10,6 +10,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 
 namespace QuaraDex.JPlan.JPlanServer
@@ -29,6 +30,11 @@ namespace QuaraDex.JPlan.JPlanServer
         {
             for (int i = 0; i + 1 < args.Length; i += 2)
                 Overrides[args[i].TrimStart('-')] = args[i + 1];
+
+            // Mono's thread pool grows slowly while many sessions are open, which delays the pushes; start it larger.
+            int workers, ports;
+            ThreadPool.GetMinThreads(out workers, out ports);
+            ThreadPool.SetMinThreads(Math.Max(workers, 64), Math.Max(ports, 64));
 
             Store.Current = Store.Load(Setting("Seed"));
             string host = Setting("Host");
@@ -79,7 +85,9 @@ namespace QuaraDex.JPlan.JPlanServer
         private static ServiceHost DuplexHost(Type service, Type contract, string host, string port, string path)
         {
             ServiceHost serviceHost = new ServiceHost(service);
-            serviceHost.AddServiceEndpoint(contract, TcpBinding(), "net.tcp://" + host + ":" + port + "/" + path);
+            CustomBinding binding = new CustomBinding(TcpBinding()) { ReceiveTimeout = TimeSpan.FromDays(1) };
+            binding.Elements.Insert(0, new OneWriterBindingElement());
+            serviceHost.AddServiceEndpoint(contract, binding, "net.tcp://" + host + ":" + port + "/" + path);
             // Mono serves about ten sessions by default; the client opens a session for nearly every call.
             ServiceThrottlingBehavior throttle = serviceHost.Description.Behaviors.Find<ServiceThrottlingBehavior>();
             if (throttle == null) serviceHost.Description.Behaviors.Add(throttle = new ServiceThrottlingBehavior());
@@ -157,6 +165,104 @@ namespace QuaraDex.JPlan.JPlanServer
             public GuardedFormatter(IDispatchMessageFormatter inner) { this.inner = inner; }
             public void DeserializeRequest(Message message, object[] parameters) { lock (Gate) inner.DeserializeRequest(message, parameters); }
             public Message SerializeReply(MessageVersion messageVersion, object[] parameters, object result) { lock (Gate) return inner.SerializeReply(messageVersion, parameters, result); }
+        }
+    }
+
+    /// <summary>
+    /// Mono's net.tcp channels of one listener share one binary encoder, and each write sets that encoder's session
+    /// dictionary, so two writes at once (a reply and a push, or pushes to two sessions) garble each other and the
+    /// client drops the message. This layer lets one write per listener through at a time; the rest passes through.
+    /// </summary>
+    class OneWriterBindingElement : BindingElement
+    {
+        public override BindingElement Clone() { return new OneWriterBindingElement(); }
+        public override T GetProperty<T>(BindingContext context) { return context.GetInnerProperty<T>(); }
+
+        public override bool CanBuildChannelListener<TChannel>(BindingContext context)
+        {
+            return typeof(TChannel) == typeof(IDuplexSessionChannel) && context.CanBuildInnerChannelListener<TChannel>();
+        }
+
+        public override IChannelListener<TChannel> BuildChannelListener<TChannel>(BindingContext context)
+        {
+            return (IChannelListener<TChannel>)(object)new Listener(context.BuildInnerChannelListener<IDuplexSessionChannel>());
+        }
+
+        class Listener : ChannelListenerBase<IDuplexSessionChannel>
+        {
+            private readonly IChannelListener<IDuplexSessionChannel> inner;
+            private readonly object writeGate = new object();
+            public Listener(IChannelListener<IDuplexSessionChannel> inner) { this.inner = inner; }
+
+            private IDuplexSessionChannel Wrap(IDuplexSessionChannel channel) { return channel == null ? null : new Channel(this, channel, writeGate); }
+
+            public override Uri Uri { get { return inner.Uri; } }
+            public override T GetProperty<T>() { return inner.GetProperty<T>() ?? base.GetProperty<T>(); }
+            protected override IDuplexSessionChannel OnAcceptChannel(TimeSpan timeout) { return Wrap(inner.AcceptChannel(timeout)); }
+            protected override IAsyncResult OnBeginAcceptChannel(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginAcceptChannel(timeout, callback, state); }
+            protected override IDuplexSessionChannel OnEndAcceptChannel(IAsyncResult result) { return Wrap(inner.EndAcceptChannel(result)); }
+            protected override bool OnWaitForChannel(TimeSpan timeout) { return inner.WaitForChannel(timeout); }
+            protected override IAsyncResult OnBeginWaitForChannel(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginWaitForChannel(timeout, callback, state); }
+            protected override bool OnEndWaitForChannel(IAsyncResult result) { return inner.EndWaitForChannel(result); }
+            protected override void OnOpen(TimeSpan timeout) { inner.Open(timeout); }
+            protected override IAsyncResult OnBeginOpen(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginOpen(timeout, callback, state); }
+            protected override void OnEndOpen(IAsyncResult result) { inner.EndOpen(result); }
+            protected override void OnClose(TimeSpan timeout) { inner.Close(timeout); }
+            protected override IAsyncResult OnBeginClose(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginClose(timeout, callback, state); }
+            protected override void OnEndClose(IAsyncResult result) { inner.EndClose(result); }
+            protected override void OnAbort() { inner.Abort(); }
+        }
+
+        class Channel : ChannelBase, IDuplexSessionChannel
+        {
+            private readonly IDuplexSessionChannel inner;
+            private readonly object writeGate;
+
+            public Channel(ChannelManagerBase manager, IDuplexSessionChannel inner, object writeGate) : base(manager)
+            {
+                this.inner = inner;
+                this.writeGate = writeGate;
+                inner.Faulted += delegate { Fault(); };
+            }
+
+            public IDuplexSession Session { get { return inner.Session; } }
+            public EndpointAddress LocalAddress { get { return inner.LocalAddress; } }
+            public EndpointAddress RemoteAddress { get { return inner.RemoteAddress; } }
+            public Uri Via { get { return inner.Via; } }
+            public override T GetProperty<T>() { return inner.GetProperty<T>() ?? base.GetProperty<T>(); }
+
+            public void Send(Message message) { Send(message, DefaultSendTimeout); }
+            public void Send(Message message, TimeSpan timeout) { lock (writeGate) inner.Send(message, timeout); }
+            public IAsyncResult BeginSend(Message message, AsyncCallback callback, object state) { return BeginSend(message, DefaultSendTimeout, callback, state); }
+
+            public IAsyncResult BeginSend(Message message, TimeSpan timeout, AsyncCallback callback, object state)
+            {
+                Task task = Task.Factory.StartNew(s => Send(message, timeout), state);
+                if (callback != null) task.ContinueWith(t => callback(t));
+                return task;
+            }
+
+            public void EndSend(IAsyncResult result) { ((Task)result).Wait(); }
+
+            public Message Receive() { return inner.Receive(); }
+            public Message Receive(TimeSpan timeout) { return inner.Receive(timeout); }
+            public IAsyncResult BeginReceive(AsyncCallback callback, object state) { return inner.BeginReceive(callback, state); }
+            public IAsyncResult BeginReceive(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginReceive(timeout, callback, state); }
+            public Message EndReceive(IAsyncResult result) { return inner.EndReceive(result); }
+            public bool TryReceive(TimeSpan timeout, out Message message) { return inner.TryReceive(timeout, out message); }
+            public IAsyncResult BeginTryReceive(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginTryReceive(timeout, callback, state); }
+            public bool EndTryReceive(IAsyncResult result, out Message message) { return inner.EndTryReceive(result, out message); }
+            public bool WaitForMessage(TimeSpan timeout) { return inner.WaitForMessage(timeout); }
+            public IAsyncResult BeginWaitForMessage(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginWaitForMessage(timeout, callback, state); }
+            public bool EndWaitForMessage(IAsyncResult result) { return inner.EndWaitForMessage(result); }
+
+            protected override void OnOpen(TimeSpan timeout) { inner.Open(timeout); }
+            protected override IAsyncResult OnBeginOpen(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginOpen(timeout, callback, state); }
+            protected override void OnEndOpen(IAsyncResult result) { inner.EndOpen(result); }
+            protected override void OnClose(TimeSpan timeout) { inner.Close(timeout); }
+            protected override IAsyncResult OnBeginClose(TimeSpan timeout, AsyncCallback callback, object state) { return inner.BeginClose(timeout, callback, state); }
+            protected override void OnEndClose(IAsyncResult result) { inner.EndClose(result); }
+            protected override void OnAbort() { inner.Abort(); }
         }
     }
 }

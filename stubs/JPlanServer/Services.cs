@@ -125,7 +125,6 @@ namespace QuaraDex.JPlan.JPlanServer
     public class AuthenticationService : IAuthenticationService, IDisposable
     {
         private static readonly Dictionary<AuthenticationService, IAuthenticationServiceCallback> LoginSessions = new Dictionary<AuthenticationService, IAuthenticationServiceCallback>();
-        private static readonly Dictionary<string, DateTime> LastSeen = new Dictionary<string, DateTime>();
         private static Store S { get { return Store.Current; } }
         private string loginUser;
 
@@ -209,17 +208,21 @@ namespace QuaraDex.JPlan.JPlanServer
                 if (loginname == null || !S.Users.TryGetValue(loginname, out user) || user.IsDisabled || user.Password != Store.Hash(password))
                     return null;
             }
-            bool wasOnline = OnlineUsers().Contains(loginname);
+            List<string> online = OnlineUsers();
             loginUser = loginname;
-            lock (LoginSessions) LoginSessions[this] = OperationContext.Current.GetCallbackChannel<IAuthenticationServiceCallback>();
-            if (!wasOnline) PushToLoggedIn(this, c => c.AddOnLineUser(loginname));
+            IAuthenticationServiceCallback callback = OperationContext.Current.GetCallbackChannel<IAuthenticationServiceCallback>();
+            lock (LoginSessions) LoginSessions[this] = callback;
+            if (!online.Contains(loginname)) PushToLoggedIn(this, c => c.AddOnLineUser(loginname));
+            // The new session also hears of those already online: its page may have read the list before they logged in.
+            Push.Send(callback, c => { foreach (string name in online) c.AddOnLineUser(name); }, () => { lock (LoginSessions) LoginSessions.Remove(this); });
             Console.WriteLine("login: " + loginname);
             return user;
         }
 
         public List<string> GetAllUserOnLine() { return OnlineUsers(); }
 
-        public void KeepOnLine(string userName) { lock (LastSeen) LastSeen[userName ?? ""] = DateTime.Now; }
+        // Online state follows the login session, so the keep-alive has nothing to record.
+        public void KeepOnLine(string userName) { }
 
         public bool IsOnLine(string userName) { return OnlineUsers().Contains(userName); }
 

@@ -82,6 +82,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 widthAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(duration != null ? (double)duration : _duration));
                 Storyboard.SetTarget(widthAnimation, form);
                 Storyboard.SetTargetProperty(widthAnimation, new PropertyPath(FrameworkElement.WidthProperty));
+                ReleaseAtEnd(form, widthAnimation, FrameworkElement.WidthProperty);
                 // Only adds to the caller's storyboard; the caller must Begin it, and adding to a
                 // storyboard that is already running is not applied until it is restarted.
                 containerStory.Children.Add(widthAnimation);
@@ -94,6 +95,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 heightAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(duration != null ? (double)duration : _duration));
                 Storyboard.SetTarget(heightAnimation, form);
                 Storyboard.SetTargetProperty(heightAnimation, new PropertyPath(FrameworkElement.HeightProperty));
+                ReleaseAtEnd(form, heightAnimation, FrameworkElement.HeightProperty);
                 containerStory.Children.Add(heightAnimation);
             }
         }
@@ -121,6 +123,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 // Animates the Canvas.Top attached property, so the move only shows when the form
                 // sits directly in a Canvas.
                 Storyboard.SetTargetProperty(TopAnimation, new PropertyPath(Canvas.TopProperty));
+                ReleaseAtEnd(form, TopAnimation, Canvas.TopProperty);
                 containerStory.Children.Add(TopAnimation);
             }
             if (newLeft != null)
@@ -131,8 +134,21 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 LeftAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(duration != null ? (double)duration : _duration));
                 Storyboard.SetTarget(LeftAnimation, form);
                 Storyboard.SetTargetProperty(LeftAnimation, new PropertyPath(Canvas.LeftProperty));
+                ReleaseAtEnd(form, LeftAnimation, Canvas.LeftProperty);
                 containerStory.Children.Add(LeftAnimation);
             }
+        }
+
+        /// <summary>
+        /// When the animation completes, its end value becomes the form's local value and the
+        /// animation stops holding the property, so a later drag or resize (Canvas.SetLeft,
+        /// Width +=) still moves the form.
+        /// </summary>
+        private static void ReleaseAtEnd(FrameworkElement form, DoubleAnimation animation, DependencyProperty property)
+        {
+            double end = animation.To.Value;
+            animation.FillBehavior = FillBehavior.Stop;
+            animation.Completed += (sender, e) => form.SetValue(property, end);
         }
         #endregion
 

@@ -162,6 +162,10 @@ namespace QuaraDex.JPlan.RIA.Desktop
         //将子窗体从当前窗体中移除
         public void RemoveChildForm()
         {
+            // A form moved elsewhere (EasyPad) must no longer select this window when clicked.
+            UIElement childElement = childFormScrollViewer.Content as UIElement;
+            if (childElement != null)
+                childElement.MouseLeftButtonDown -= new MouseButtonEventHandler(childElement_MouseLeftButtonDown);
             childFormScrollViewer.Content = null;
         }
 

@@ -249,12 +249,12 @@ namespace QuaraDex.JPlan.RIA.Message
             {
                 string msg = initArguments["content"];
                 // Earlier messages are separated by '^'. Each one is labelled with the partner's
-                // name and the current local time, not the time it was sent.
+                // name and the current local time, not the time it was sent; an invitation gets
+                // its button, as when it arrives with the window open.
                 string[] msgs = msg.Split('^');
                 foreach (var item in msgs)
                 {
-                    AddObjectToBoard(Cache.AuthenticationCacheManager.Current.GetUser(Chatters[0]).DisplayName + "  " + DateTime.Now.ToString("HH:mm:ss"), typeof(Run));//"发送时间"
-                    AddObjectToBoard(item, typeof(Run));
+                    AddMessageToBoard(Cache.AuthenticationCacheManager.Current.GetUser(Chatters[0]).DisplayName, item);
                 }
             }
 
@@ -278,32 +278,37 @@ namespace QuaraDex.JPlan.RIA.Message
                     // matches, on the sender's side and on every receiver's side.
                     if (MsgHelper.IsListEqul(tmp, Chatters))
                     {
-                        // The markers are checked in this order, so a text containing both "$tid$"
-                        // and "$uid$" is treated as a task.
-                        if (args.Message.Content.Contains("$tid$"))
-                        {
-                            AddObjectToBoard("您收到 "+args.Message.Sender.DisplayName+" 分派给您的任务。", typeof(Run));
-                            AddObjectToBoard(" " + args.Message.Content, typeof(Button));
-
-                        }
-                        else if (args.Message.Content.Contains("$uid$"))
-                        {
-                            AddObjectToBoard(" " + args.Message.Sender.DisplayName + " 邀请您共享窗口...", typeof(Run));
-                            AddObjectToBoard(" " + args.Message.Content, typeof(Button));
-                        }
-                        else if (args.Message.Content.Contains("$video$"))
-                        {
-                            AddObjectToBoard(" " + args.Message.Sender.DisplayName + " 邀请您视频聊天", typeof(Run));
-                            AddObjectToBoard(" " + args.Message.Content, typeof(Button));
-                        }
-                        else
-                        {
-                            AddObjectToBoard(args.Message.Sender.DisplayName + "  " + DateTime.Now.ToString("HH:mm:ss"), typeof(Run));//"发送时间"
-                            AddObjectToBoard(" " + args.Message.Content, typeof(Run));
-                        }
+                        AddMessageToBoard(args.Message.Sender.DisplayName, args.Message.Content);
                     }
                 }
             });
+        }
+
+        private void AddMessageToBoard(string senderName, string content)
+        {
+            // The markers are checked in this order, so a text containing both "$tid$"
+            // and "$uid$" is treated as a task.
+            if (content.Contains("$tid$"))
+            {
+                AddObjectToBoard("您收到 "+senderName+" 分派给您的任务。", typeof(Run));
+                AddObjectToBoard(" " + content, typeof(Button));
+
+            }
+            else if (content.Contains("$uid$"))
+            {
+                AddObjectToBoard(" " + senderName + " 邀请您共享窗口...", typeof(Run));
+                AddObjectToBoard(" " + content, typeof(Button));
+            }
+            else if (content.Contains("$video$"))
+            {
+                AddObjectToBoard(" " + senderName + " 邀请您视频聊天", typeof(Run));
+                AddObjectToBoard(" " + content, typeof(Button));
+            }
+            else
+            {
+                AddObjectToBoard(senderName + "  " + DateTime.Now.ToString("HH:mm:ss"), typeof(Run));//"发送时间"
+                AddObjectToBoard(" " + content, typeof(Run));
+            }
         }
 
         private void CloseWindow()

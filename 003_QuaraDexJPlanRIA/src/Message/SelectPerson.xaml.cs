@@ -11,6 +11,8 @@ namespace QuaraDex.JPlan.RIA.Message
         public SelectPerson()
         {
             InitializeComponent();
+            // Set in code: only the CLR setter hands the value on to the picker's tree.
+            this.ouTreeTextBox1.IsLoadUser = true;
         }
 
         /// <summary>
