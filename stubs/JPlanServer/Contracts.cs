@@ -90,6 +90,8 @@ namespace QuaraDex.JPlan.JPlanServer
         [OperationContract] bool SendMail(string From, string To, string Subject, string Content);
         [OperationContract] void AddDragUC(DragWinDTO dragWin);
         [OperationContract] DragWinDTO GetDragUC(string strGuid);
+        [OperationContract] List<MessageSessionDTO> GetMessageSessions(string userName);
+        [OperationContract] List<MessageDTO> GetMessagesBySession(Guid sessionId);
     }
 
     public interface IMessageServiceCallback

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Threading;
@@ -287,6 +289,39 @@ namespace QuaraDex.JPlan.JPlanServer
             DragWinDTO window;
             lock (S.Gate) S.DragWindows.TryGetValue(strGuid ?? "", out window);
             return window;
+        }
+
+        /// <summary>A message's participants (the sender and the receivers), once each, ordered by login name.</summary>
+        private static List<UserDTO> Participants(MessageDTO message)
+        {
+            return message.MessageDispatchOrders.Select(o => o.Receiver).Concat(new[] { message.Sender }).Where(u => u != null)
+                .GroupBy(u => u.SoleName).Select(g => g.First()).OrderBy(u => u.SoleName, StringComparer.Ordinal).ToList();
+        }
+
+        /// <summary>A session is named by its participants, so its Id stays the same between calls.</summary>
+        private static Guid SessionId(List<UserDTO> participants)
+        {
+            using (MD5 md5 = MD5.Create())
+                return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(string.Join(",", participants.Select(u => u.SoleName)))));
+        }
+
+        public List<MessageSessionDTO> GetMessageSessions(string userName)
+        {
+            List<MessageSessionDTO> sessions = new List<MessageSessionDTO>();
+            lock (S.Gate)
+                for (int i = S.Messages.Count - 1; i >= 0; i--)   // newest first
+                {
+                    List<UserDTO> participants = Participants(S.Messages[i]);
+                    Guid id = SessionId(participants);
+                    if (participants.Any(u => u.SoleName == userName) && !sessions.Any(s => s.Id == id))
+                        sessions.Add(new MessageSessionDTO { Id = id, Participants = participants });
+                }
+            return sessions;
+        }
+
+        public List<MessageDTO> GetMessagesBySession(Guid sessionId)
+        {
+            lock (S.Gate) return S.Messages.Where(m => SessionId(Participants(m)) == sessionId).ToList();
         }
 
         public void Dispose() { lock (Registered) Registered.Remove(this); }

@@ -34,10 +34,16 @@ namespace QuaraDex.JPlan.DTO.Message
     }
 
     /// <summary>
-    /// 会话
+    /// 会话: the messages among one set of participants (the sender and the receivers).
     /// </summary>
     [DataContract(IsReference = true)]
     public class MessageSessionDTO
     {
+        [DataMember]
+        public Guid Id { get; set; }
+
+        /// <summary>参与者</summary>
+        [DataMember]
+        public List<UserDTO> Participants { get; set; }
     }
 }

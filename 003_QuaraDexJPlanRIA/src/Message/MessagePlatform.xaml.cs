@@ -5,6 +5,9 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using QuaraDex.JPlan.IRIA;
+using QuaraDex.JPlan.DTO.Message;
+using QuaraDex.JPlan.RIA.Helper;
+using QuaraDex.JPlan.RIA.ServiceProxy.MessageService;
 
 namespace QuaraDex.JPlan.RIA.Message
 {
@@ -36,8 +39,19 @@ namespace QuaraDex.JPlan.RIA.Message
         {
             this.AddControl(new SendMail());
         }
+        /// <summary>
+        /// Lists the logged-in user's sessions, newest first; each entry carries its session Id.
+        /// </summary>
         void lblMyMsgs_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            MessageServiceClient proxy = new MessageServiceClient();
+            proxy.GetMessageSessionsCompleted += (o, args) =>
+            {
+                this.listBox1.Items.Clear();
+                foreach (MessageSessionDTO session in args.Result)
+                    this.listBox1.Items.Add(new ListBoxItem { Content = MsgHelper.GetSessionTitle(session), DataContext = session.Id });
+            };
+            proxy.GetMessageSessionsAsync(CurrentUser.CurrentLoginUser.SoleName);
         }
         #region IChildForm接口实现
         /// <summary>
@@ -97,9 +111,20 @@ namespace QuaraDex.JPlan.RIA.Message
 
         }
         #endregion
+        /// <summary>
+        /// Shows the selected session's messages in the order sent.
+        /// </summary>
         private void listBox1_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-
+            ListBoxItem item = this.listBox1.SelectedItem as ListBoxItem;
+            if (item == null)
+                return;
+            MessageServiceClient proxy = new MessageServiceClient();
+            proxy.GetMessagesBySessionCompleted += (o, args) =>
+            {
+                this.AddControl(new SessionMessages(args.Result) { Width = canvas1.ActualWidth, Height = canvas1.ActualHeight });
+            };
+            proxy.GetMessagesBySessionAsync((System.Guid)item.DataContext);
         }
 
         /// <summary>
@@ -110,6 +135,23 @@ namespace QuaraDex.JPlan.RIA.Message
         {
             this.canvas1.Children.Clear();
             this.canvas1.Children.Add(uc);
+        }
+    }
+
+    /// <summary>
+    /// A session's messages, one entry each: sender, time and content.
+    /// </summary>
+    public class SessionMessages : UserControl
+    {
+        public SessionMessages(IEnumerable<MessageDTO> messages)
+        {
+            StackPanel panel = new StackPanel();
+            foreach (MessageDTO message in messages)
+            {
+                panel.Children.Add(new TextBlock { Text = message.Sender.DisplayName + "  " + message.SendTime.ToString("yyyy-MM-dd HH:mm:ss"), Margin = new Thickness(4, 4, 4, 0) });
+                panel.Children.Add(new TextBlock { Text = message.Content, TextWrapping = TextWrapping.Wrap, Margin = new Thickness(12, 0, 4, 4) });
+            }
+            this.Content = new ScrollViewer { Content = panel, VerticalScrollBarVisibility = ScrollBarVisibility.Auto, BorderThickness = new Thickness(0) };
         }
     }
 }

@@ -5,6 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.Linq;
+using QuaraDex.JPlan.DTO.Message;
+using QuaraDex.JPlan.RIA.Helper;
 
 namespace QuaraDex.JPlan.RIA.Message
 {
@@ -55,6 +58,14 @@ namespace QuaraDex.JPlan.RIA.Message
             return isEqul;
         }
 
+
+        /// <summary>
+        /// A session as its list entry shows it: the other participants' names.
+        /// </summary>
+        public static string GetSessionTitle(MessageSessionDTO session)
+        {
+            return string.Join("、", session.Participants.Where(p => p.SoleName != CurrentUser.CurrentLoginUser.SoleName).Select(p => p.DisplayName).ToArray());
+        }
 
         /// <summary>
         /// 删除回车

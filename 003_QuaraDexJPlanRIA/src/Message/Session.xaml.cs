@@ -5,6 +5,9 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using Telerik.Windows.Controls;
+using QuaraDex.JPlan.DTO.Message;
+using QuaraDex.JPlan.RIA.Helper;
+using QuaraDex.JPlan.RIA.ServiceProxy.MessageService;
 namespace QuaraDex.JPlan.RIA.Message
 {
     public partial class Session : UserControl
@@ -46,14 +49,25 @@ namespace QuaraDex.JPlan.RIA.Message
 
         private void SetExandOn()
         {
-          
+            this.sessionList.Visibility = Visibility.Visible;
         }
         private void SetExandOff()
         {
+            this.sessionList.Visibility = Visibility.Collapsed;
         }
 
+        /// <summary>
+        /// Loads the logged-in user's sessions, newest first.
+        /// </summary>
         private void BindSession()
-        { 
+        {
+            MessageServiceClient proxy = new MessageServiceClient();
+            proxy.GetMessageSessionsCompleted += (o, e) =>
+            {
+                foreach (MessageSessionDTO session in e.Result)
+                    this.sessionList.Items.Add(MsgHelper.GetSessionTitle(session));
+            };
+            proxy.GetMessageSessionsAsync(CurrentUser.CurrentLoginUser.SoleName);
         }
     }
 }
