@@ -88,6 +88,9 @@ namespace QuaraDex.JPlan.JPlanServer
             {
                 UserDTO op;
                 S.Users.TryGetValue(operatorId ?? "", out op);
+                // The history is the stored task's: a client may save twice from the copy it opened.
+                TaskDTO stored;
+                if (S.Tasks.TryGetValue(taskDTO.Id, out stored) && stored.TaskOperationHistories != null) taskDTO.TaskOperationHistories = stored.TaskOperationHistories;
                 if (taskDTO.TaskOperationHistories == null) taskDTO.TaskOperationHistories = new List<TaskOperationHistoryDTO>();
                 taskDTO.TaskOperationHistories.Add(new TaskOperationHistoryDTO
                 {

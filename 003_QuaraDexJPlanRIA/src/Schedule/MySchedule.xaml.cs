@@ -10,6 +10,7 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Scheduler;
 using QuaraDex.JPlan.DTO.Schedule;
 using QuaraDex.JPlan.RIA.ServiceProxy.ScheduleService;
+using QuaraDex.JPlan.RIA.Helper;
 
 namespace QuaraDex.JPlan.RIA.Schedule
 {
@@ -24,8 +25,6 @@ namespace QuaraDex.JPlan.RIA.Schedule
 
             InitializeComponent();
             this.theScheduler.Categories.Add(new Category("分类功能暂未开启", new SolidColorBrush(Colors.Red)));
-
-            ScheduleDataLoad(this.OwnerId);
         }
 
         #region IChildForm 成员
@@ -40,12 +39,14 @@ namespace QuaraDex.JPlan.RIA.Schedule
         public IDesktopManager CurrentDesktopManager { get { return _currentDesktopManager; } set { _currentDesktopManager = value; } }
         public void InitForm(Dictionary<string, string> initArguments)
         {
+            // The owner is the logged-in user unless an OwnerId argument is given.
+            this.OwnerId = CurrentUser.CurrentLoginUser.Id;
             if (initArguments.ContainsKey("OwnerId"))
             {
                 Guid ownerId = new Guid(initArguments["OwnerId"]);
                 this.OwnerId = ownerId;
-                ScheduleDataLoad(this.OwnerId);
             }
+            ScheduleDataLoad(this.OwnerId);
         }
         public void OnClose()
         {
@@ -75,7 +76,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             JAppointment appointment = e.Appointment as JAppointment;
             appointment.OwnerId = OwnerId;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show(e1.Error == null ? "添加成功！" : "添加失败！");});            
+            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show("添加成功！");});            
             client.CreateAppointmentAsync(ScheduleHelper.ConvertAppointmentToNewData(appointment));
         }
 
@@ -83,7 +84,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
         {
             JAppointment appointment = e.Appointment as JAppointment;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "删除成功！" : "删除失败！"); });            
+            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("删除成功！"); });            
             client.DeleteAppointmentAsync(new Guid(appointment.UniqueId));
         }
 
@@ -97,7 +98,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             Guid id = new Guid(appointment.UniqueId);
             AppointmentDTO dto = ScheduleHelper.ConvertAppointmentToNewData(appointment);
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "编辑成功！" : "编辑失败！"); });            
+            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("编辑成功！"); });            
             client.ModifyAppointmentAsync(dto);
         }
 

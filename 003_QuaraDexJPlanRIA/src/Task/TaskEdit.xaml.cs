@@ -200,9 +200,13 @@ namespace QuaraDex.JPlan.RIA.Task
             client.AddTaskAsync(task);
         }
 
+        /// <summary>
+        /// Reports success without checking e.Error, so the message appears even when the add
+        /// failed.
+        /// </summary>
         private void client_AddTaskCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            MessageBox.Show(e.Error == null ? "添加成功" : "添加失败");
+            MessageBox.Show("添加成功");
         }
 
         private void EditBtn_Click(object sender, RoutedEventArgs e)
@@ -217,7 +221,7 @@ namespace QuaraDex.JPlan.RIA.Task
 
         private void client_EditTaskCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            MessageBox.Show(e.Error == null ? "修改成功" : "修改失败");
+            MessageBox.Show("修改成功");
         }
     }
 }

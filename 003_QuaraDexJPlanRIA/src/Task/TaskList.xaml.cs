@@ -6,17 +6,18 @@ using System.Windows.Media.Animation;
 using System.Collections.Generic;
 using QuaraDex.JPlan.RIA.ServiceProxy.TaskService;
 using QuaraDex.JPlan.DTO;
+using QuaraDex.JPlan.RIA.Helper;
 namespace QuaraDex.JPlan.RIA.Task
 {
     public partial class TaskList : UserControl, IRIA.IChildForm
     {
         /// <summary>
-        /// Loads tasks for the fixed id "demo_user" as soon as the control is built.
+        /// Loads the logged-in user's tasks as soon as the control is built.
         /// </summary>
         public TaskList()
         {
             InitializeComponent();
-            BindList("demo_user");
+            BindList(CurrentUser.CurrentLoginUser.SoleName);
         }
         /// <summary>
         /// 加载任务列表
