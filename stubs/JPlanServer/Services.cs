@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Security.Cryptography;
-using System.Text;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Threading;
@@ -304,8 +302,7 @@ namespace QuaraDex.JPlan.JPlanServer
         /// <summary>A session is named by its participants, so its Id stays the same between calls.</summary>
         private static Guid SessionId(List<UserDTO> participants)
         {
-            using (MD5 md5 = MD5.Create())
-                return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(string.Join(",", participants.Select(u => u.SoleName)))));
+            return new Guid(Store.Hash(string.Join(",", participants.Select(u => u.SoleName))));
         }
 
         public List<MessageSessionDTO> GetMessageSessions(string userName)
