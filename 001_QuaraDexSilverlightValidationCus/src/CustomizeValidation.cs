@@ -233,7 +233,7 @@ namespace QuaraDex.Silverlight.Validation.CustomizeValidationFramework
             {
                 case MatchName.Email:
                     //验证Email的正则表达式
-                    pattern = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
+                    pattern = @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$";
                     break;
 
                 case MatchName.Phone:

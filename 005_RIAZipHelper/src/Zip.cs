@@ -20,7 +20,7 @@ public class Zip
             System.IO.Directory.CreateDirectory(ToDirectory);
 
         //创建文件流
-        ICSharpCode.SharpZipLib.Zip.ZipInputStream ZIP = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(ZipFileName));
+        using ICSharpCode.SharpZipLib.Zip.ZipInputStream ZIP = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(System.IO.File.OpenRead(ZipFileName));
         ICSharpCode.SharpZipLib.Zip.ZipEntry theEntry;
 
         //开始按ZIP文件的结构依次读取条目并写入流
@@ -50,7 +50,7 @@ public class Zip
             {
                 // Same rule here: without a trailing separator the file lands beside ToDirectory
                 // under a merged name.
-                System.IO.FileStream fs = System.IO.File.Create(ToDirectory + theEntry.Name);//创建文件流
+                using System.IO.FileStream fs = System.IO.File.Create(ToDirectory + theEntry.Name);//创建文件流
                 int size = 2048;
                 byte[] data = new byte[2048];
                 while(true)

@@ -25,7 +25,9 @@ namespace QuaraDex.JPlan.Tests
         public void ParentCodeIsDerivedFromCodeUnlessSetExplicitly()
         {
             var ou = new OrganizationDTO { Code = "ABC-DEF" };
-            Assert.Equal("ABC-", ou.ParentCode);
+            Assert.Equal("ABC", ou.ParentCode);
+            Assert.Equal("001", new OrganizationDTO { Code = "001002" }.ParentCode);
+            Assert.Equal("", new OrganizationDTO { Code = "AB" }.ParentCode);
 
             ou.ParentCode = "XYZ";
             Assert.Equal("XYZ", ou.ParentCode);
@@ -36,7 +38,7 @@ namespace QuaraDex.JPlan.Tests
         [Fact]
         public void OrganizationTreeRoundTripsThroughItsBaseTypes()
         {
-            var root = new DepartmentDTO { Id = Guid.NewGuid(), SoleName = "总部", Code = "HQ-", OuType = OrganizationType.Department };
+            var root = new DepartmentDTO { Id = Guid.NewGuid(), SoleName = "总部", Code = "HQ", OuType = OrganizationType.Department };
             var position = new PositionDTO { Id = Guid.NewGuid(), SoleName = "经理", Code = "HQ-MGR", OuType = OrganizationType.Post, Parent = root, ParentId = root.Id };
             var group = new WorkGroupDTO { Id = Guid.NewGuid(), SoleName = "项目组", Code = "HQ-GRP", OuType = OrganizationType.Group, Parent = root, ParentId = root.Id };
             root.Children = new List<OrganizationDTO> { position, group };
@@ -51,7 +53,7 @@ namespace QuaraDex.JPlan.Tests
             Assert.Same(rootBack, rootBack.Children[1].Parent);
             Assert.Equal(OrganizationType.岗位, positionBack.OuType);
             Assert.Equal(OrganizationType.组, rootBack.Children[1].OuType);
-            Assert.Equal("HQ-", positionBack.ParentCode);
+            Assert.Equal("HQ", positionBack.ParentCode);
         }
 
         [Fact]

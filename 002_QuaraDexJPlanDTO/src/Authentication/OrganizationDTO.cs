@@ -33,10 +33,11 @@ namespace QuaraDex.JPlan.DTO.Authentication
         {
             get
             {
-                // Derives the parent code by cutting the last Ou_Length characters, e.g. "ABC-DEF"
-                // gives "ABC-"; a Code shorter than Ou_Length throws ArgumentOutOfRangeException.
+                // Derives the parent code by cutting the last Ou_Length characters and the separator
+                // before them, e.g. "ABC-DEF" gives "ABC" and "001002" gives "001"; a Code of
+                // Ou_Length characters or fewer is a root, whose parent code is "".
                 if (string.IsNullOrEmpty(_ParentCode) && !string.IsNullOrEmpty(Code))
-                    return Code.Substring(0, Code.Length - Ou_Length);
+                    return Code.Length > Ou_Length ? Code.Substring(0, Code.Length - Ou_Length).TrimEnd('-') : "";
                 // An explicitly set parent code always wins over the derived one.
                 return _ParentCode;
             }
