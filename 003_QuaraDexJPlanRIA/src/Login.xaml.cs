@@ -142,6 +142,10 @@ namespace QuaraDex.JPlan.RIA
                         LoginSuccessed(this,new EventArgs());
                     }
                 }
+                else
+                {
+                    MessageBox.Show("登录失败！");
+                }
             };
             service.LoginAsync(username, password);
             #endregion

@@ -59,17 +59,22 @@ namespace QuaraDex.JPlan.RIA.Cache
         void client_GetAppListCompleted(object sender, GetAppListCompletedEventArgs e)
         {
             // Dictionary.Add throws on a repeated key, so form and navigation Ids must be unique
-            // across all apps, and Load must not fill the same dictionaries twice.
-            foreach (var item in e.Result)
+            // across all apps, and Load must not fill the same dictionaries twice. A failed call
+            // leaves them empty and still completes the load.
+            if (e.Error == null)
             {
-                AppDictionary.Add(item.Id, item);
-                item.Forms.ForEach(item1 => FormDictionary.Add(item1.Id, item1));
-                item.Navigations.ForEach(item1 => NavigationDictionary.Add(item1.Id, item1));
+                foreach (var item in e.Result)
+                {
+                    AppDictionary.Add(item.Id, item);
+                    item.Forms.ForEach(item1 => FormDictionary.Add(item1.Id, item1));
+                    item.Navigations.ForEach(item1 => NavigationDictionary.Add(item1.Id, item1));
+                }
             }
             IsLoaded = true;
            // IsLoaded is set before raising the event, so a caller that subscribes late can check
            // IsLoaded instead.
-           __OnLoaded(this, new EventArgs());
+           if (__OnLoaded != null)
+               __OnLoaded(this, new EventArgs());
         }
     }
 }

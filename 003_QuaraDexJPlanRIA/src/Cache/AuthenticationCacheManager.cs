@@ -101,8 +101,9 @@ namespace QuaraDex.JPlan.RIA.Cache
                     {
                         this.UserDictionary.Add(item.SoleName, item);
                     }
-                    this.NewLoaded();
                 }
+                // A failed call leaves the dictionary empty and still counts, so the load completes.
+                this.NewLoaded();
             };
             authenticationServiceClient.GetUserAllAsync();
 
@@ -110,9 +111,12 @@ namespace QuaraDex.JPlan.RIA.Cache
             authenticationServiceClient = new AuthenticationServiceClient();
             authenticationServiceClient.GetOrganizationAllCompleted += (sender, e) =>
             {
-                foreach (OrganizationDTO item in e.Result)
+                if (e.Error == null)
                 {
-                    this.OuDictionary.Add(item.Id.ToString(), item);
+                    foreach (OrganizationDTO item in e.Result)
+                    {
+                        this.OuDictionary.Add(item.Id.ToString(), item);
+                    }
                 }
                 this.NewLoaded();
             };
@@ -122,11 +126,14 @@ namespace QuaraDex.JPlan.RIA.Cache
             authenticationServiceClient = new AuthenticationServiceClient();
             authenticationServiceClient.GetAllUserOnLineCompleted += (obj, args) =>
             {
-                foreach (var item in args.Result)
+                if (args.Error == null)
                 {
-                    if (!OnLineUserManage.ListOfOnLineUsers.Contains(item))
+                    foreach (var item in args.Result)
                     {
-                        OnLineUserManage.ListOfOnLineUsers.Add(item);
+                        if (!OnLineUserManage.ListOfOnLineUsers.Contains(item))
+                        {
+                            OnLineUserManage.ListOfOnLineUsers.Add(item);
+                        }
                     }
                 }
                 this.NewLoaded();
@@ -140,7 +147,8 @@ namespace QuaraDex.JPlan.RIA.Cache
             if (loadedCount == 3)
             {
                 IsLoaded = true;
-                OnLoaded(this, new EventArgs());
+                if (OnLoaded != null)
+                    OnLoaded(this, new EventArgs());
             }
         }
     }

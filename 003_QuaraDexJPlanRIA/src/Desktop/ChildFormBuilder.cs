@@ -140,8 +140,8 @@ namespace QuaraDex.JPlan.RIA.Desktop
 
         void webClient_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
         {
-            // On a download error or cancellation the completed event never fires, so the caller
-            // is never notified.
+            // On a download error or cancellation no form is built: the user is told, and the
+            // completed event does not fire, since the desktop cannot open a window without a form.
             if (e.Error == null && !e.Cancelled)
             {
                 SLFormDTO slFormDTO = _childFormInfo as SLFormDTO;
@@ -149,12 +149,17 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 // Loads the downloaded bytes into the application domain. Each build downloads and
                 // loads the assembly again.
                 Assembly ass = assemblyPart.Load(e.Result);
+                e.Result.Close();
 
                 IChildForm child = ass.CreateInstance(slFormDTO.ClassName) as IChildForm;
 
                 InitForm(child);
 
                 BuildChildFormCompleted(this, new BuildChildFormCompletedEventArgs(child, _customArgs));
+            }
+            else
+            {
+                MessageBox.Show("窗体加载失败！");
             }
 
         }

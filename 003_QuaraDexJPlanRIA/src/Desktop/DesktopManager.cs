@@ -200,9 +200,9 @@ namespace QuaraDex.JPlan.RIA.Desktop
 
         public void DoSendMessageToEveryForm(IChildForm sender, string sendTo, Dictionary<string, object> messages)
         {
-            // Raises the event directly, so this throws NullReferenceException when nothing has
-            // subscribed.
-            SendMessageToEveryForm(sender, new SendMessageToEveryFormEventArgs(sendTo, messages));
+            // With nothing subscribed there is no form to tell.
+            if (SendMessageToEveryForm != null)
+                SendMessageToEveryForm(sender, new SendMessageToEveryFormEventArgs(sendTo, messages));
         }
 
         public void ApplyChildFormNewSize(IChildForm childForm)
@@ -246,10 +246,10 @@ namespace QuaraDex.JPlan.RIA.Desktop
                 JWindow newJWindow = new JWindow(e.ChildForm);
                 int windowsIndex = _windowCanvas.Children.Count;
                 newJWindow.Index = windowsIndex;
-                // Count - 1 is taken before the Add, so a new window gets a z-index one less than
-                // its slot. PitchOnWindowAndBar is later called with isNew = true, which skips
-                // raising it.
-                Canvas.SetZIndex(newJWindow, _windowCanvas.Children.Count - 1);
+                // The count is taken before the Add, so a new window gets the z-index of its slot,
+                // above every open window. PitchOnWindowAndBar is later called with isNew = true,
+                // which skips raising it.
+                Canvas.SetZIndex(newJWindow, _windowCanvas.Children.Count);
 
                 newJWindow.OnWindowPitchOnCommand += new EventHandler(newJWindow_OnWindowPitchOnCommand);
                 newJWindow.OnWindowCloseCommand += new EventHandler(newJWindow_OnWindowCloseCommand);

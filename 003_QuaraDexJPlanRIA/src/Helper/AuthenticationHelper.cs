@@ -68,24 +68,27 @@ namespace QuaraDex.JPlan.RIA.Helper
             // separates the terms, e.g. "A&&B(x=g)||C" gives "A", "B(x=g)", "C".
             string strTmpExpr = strExpr.Replace("&&", "&").Replace("||", "|");
             string[] arrExpr = strTmpExpr.Split(new char[] { '&', '|' });
-            Dictionary<string, string> dic = new Dictionary<string, string>();
+            List<KeyValuePair<string, string>> dic = new List<KeyValuePair<string, string>>();
             int i = 1;
+            int start = 0;
             foreach (string item in arrExpr)
             {
                 string strOper = "";
                 // The last term has no operator after it, so it is stored with an empty one.
                 if (i == arrExpr.Count())
                 {
-                    dic.Add(item, "");
+                    dic.Add(new KeyValuePair<string, string>(item, ""));
                 }
                 else
                 {
                     // The operator is read from the original string, at the two characters right
-                    // after the first occurrence of the term.
-                    strOper = strExpr.Substring(strExpr.IndexOf(item) + item.Length, 2);
-                    // Terms are dictionary keys, so a role repeated in one expression throws on
-                    // Add.
-                    dic.Add(item, strOper);
+                    // after this term; the search starts past the terms and operators already read,
+                    // so a term that also occurs inside an earlier one is found in its own place.
+                    start = strExpr.IndexOf(item, start) + item.Length;
+                    strOper = strExpr.Substring(start, 2);
+                    start += 2;
+                    // Terms are kept in a list, so a role repeated in one expression is read twice.
+                    dic.Add(new KeyValuePair<string, string>(item, strOper));
                 }
                 i++;
             }
@@ -97,7 +100,7 @@ namespace QuaraDex.JPlan.RIA.Helper
         /// evaluated as (A||B)&amp;&amp;C. Each pair uses the operator stored with the left-hand
         /// term.
         /// </summary>
-        private static bool CheckExpr(Dictionary<string, string> dic)
+        private static bool CheckExpr(List<KeyValuePair<string, string>> dic)
         {
             string strOper = "";
             string strValue = "";

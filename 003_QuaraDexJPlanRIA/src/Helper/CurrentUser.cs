@@ -46,7 +46,8 @@ namespace QuaraDex.JPlan.RIA.Helper
             userSettings.Save();
             IsLoaded = true;
 
-            this.OnLoaded(this, new EventArgs()); 
+            if (this.OnLoaded != null)
+                this.OnLoaded(this, new EventArgs()); 
         }
 
 
@@ -74,7 +75,8 @@ namespace QuaraDex.JPlan.RIA.Helper
             {
                 if (eventargs.Error == null)
                 {
-                    userSettings.Clear();
+                    // Only the stored user is replaced; a remembered password stays.
+                    userSettings.Remove("User");
                     userSettings.Add("User", CurrentLoginUser);
                 }                
             });

@@ -49,9 +49,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
 
 
         /// <summary>
-        /// Setting Items before the template is applied does not build the tags. BindDatas only
-        /// runs from this callback, so the list has to be assigned again, or assigned after
-        /// OnApplyTemplate.
+        /// Items set before the template is applied are built by OnApplyTemplate.
         /// </summary>
         public static readonly DependencyProperty ItemsProperty =
             DependencyProperty.Register("Items", typeof(List<Item>), typeof(Dock),
@@ -71,8 +69,8 @@ namespace QuaraDex.JPlan.RIA.Layouts
 
         /// <summary>
         /// Rebuilds both panels from scratch. Tags and items are added in the same order and share
-        /// an ID, which is how ShowMenu pairs them. A null list throws, and each IconPath must be a
-        /// non-null relative URI.
+        /// an ID, which is how ShowMenu pairs them. A null list leaves both panels empty, and each
+        /// IconPath must be a non-null relative URI.
         /// </summary>
         private void BindDatas(List<Item> list)
         {
@@ -81,6 +79,8 @@ namespace QuaraDex.JPlan.RIA.Layouts
 
             DockTagRootElement.Children.Clear();
             DockItemRootElement.Children.Clear();
+            if (list == null)
+                return;
 
             foreach (Item i in list)
             {
@@ -229,7 +229,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
         /// <summary>
         /// Pinning keeps the page column open at 160 beside the 40 tag column. Unpinning collapses
         /// it to 0. PinedChanged is raised only after the template exists, so a value set before
-        /// that raises nothing.
+        /// that raises nothing; OnApplyTemplate then sizes the columns for it.
         /// </summary>
         private static void IsPinedPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
@@ -486,7 +486,8 @@ namespace QuaraDex.JPlan.RIA.Layouts
         /// <summary>
         /// The part names read here must match the template. PinImageElement,
         /// DockItemRootGridElement and DockTagRootGridElement are fetched but not declared as
-        /// TemplatePart.
+        /// TemplatePart. Orientation, IsPined and Items set before the template existed are
+        /// applied to the parts here.
         /// </summary>
         public override void OnApplyTemplate()
         {
@@ -501,6 +502,20 @@ namespace QuaraDex.JPlan.RIA.Layouts
             DockTagBackgroundBorder = GetTemplateChild("DockTagBackgroundBorder") as Border;
             DockItemBorder = GetTemplateChild("DockItemBorder") as Border;
             DockItemBackgroundBorder = GetTemplateChild("DockItemBackgroundBorder") as Border;
+
+            if (LeftColumnElement != null && (Orientation != null || IsPined))
+            {
+                double page = IsPined ? DOUBLE_ITEMWIDTH : DOUBLE_ZERO;
+                LeftWidth = Orientation == "Left" ? DOUBLE_TAGWIDTH : page;
+                RightWidth = Orientation == "Left" ? page : DOUBLE_TAGWIDTH;
+                LeftColumnElement.Width = new GridLength(LeftWidth);
+                RightColumnElement.Width = new GridLength(RightWidth);
+                Grid.SetColumn(DockTagRootGridElement, Orientation == "Left" ? 0 : 1);
+                Grid.SetColumn(DockItemRootGridElement, Orientation == "Left" ? 1 : 0);
+                width = IsPined ? DOUBLE_ITEMWIDTH + DOUBLE_TAGWIDTH : DOUBLE_TAGWIDTH;
+            }
+            if (DockTagRootElement != null && Items != null)
+                BindDatas(Items);
 
             base.OnApplyTemplate();
         }

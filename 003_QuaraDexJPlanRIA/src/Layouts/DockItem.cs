@@ -69,7 +69,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
             var dockItem = (DockItem)obj;
 
             if (dockItem.TagTextBlock != null)
-                dockItem.TagTextBlock.Text = args.NewValue.ToString();
+                dockItem.TagTextBlock.Text = (string)args.NewValue;
         }
 
         #endregion

@@ -155,7 +155,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
         }
         private void rootBorderElement_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            this.OnClick(new DockEventArgs(this.GetValue(DockTagProperty).ToString()));
+            this.OnClick(new DockEventArgs(ID));
         }
 
         public override void OnApplyTemplate()

@@ -38,6 +38,11 @@ namespace QuaraDex.JPlan.RIA.Message
             this.spOperate.Children.Add(btnRelogin);
 
             this.Loaded += new RoutedEventHandler(Avatar_Loaded);
+            // Polling stops while the avatar is off screen; the next Loaded starts a new timer.
+            this.Unloaded += (obj, args) =>
+            {
+                if (timer != null) timer.Stop();
+            };
         }
 
         private void Avatar_Loaded(object sender, RoutedEventArgs e)
@@ -69,7 +74,9 @@ namespace QuaraDex.JPlan.RIA.Message
                     }
 
                     // Every 60 s the avatar of the logged-in user also sends a keep-alive before
-                    // querying status; other users' avatars only query.
+                    // querying status; other users' avatars only query. A timer from an earlier
+                    // load is stopped first, so only one polls.
+                    if (timer != null) timer.Stop();
                     timer = new DispatcherTimer();
                     timer.Interval = new TimeSpan(0, 0, 60);
                     timer.Tick += (oo, ee) =>
@@ -159,7 +166,7 @@ namespace QuaraDex.JPlan.RIA.Message
                 ServiceProxy.AuthenticationService.AuthenticationServiceClient proxy = new ServiceProxy.AuthenticationService.AuthenticationServiceClient();
                 proxy.IsOnLineCompleted += (s, e) =>
                 {
-                    if (e.Result)
+                    if (e.Error == null && e.Result)
                     {
                     }
                     else

@@ -26,6 +26,7 @@ namespace QuaraDex.JPlan.RIA.Message
     public partial class Chat : UserControl, IChildForm
     {
         private MessageServiceClient proxy;
+        private EventHandler<MsgCenter.GetMessageEventArgs> messageReceived;
         private List<string> Chatters = new List<string>();    //对话方,保存的是登录名
 
         public Chat()
@@ -187,6 +188,8 @@ namespace QuaraDex.JPlan.RIA.Message
         {
             //从MsgCenter中移除该聊天窗口
             MsgCenter.RemoveLiveWindow(new MsgCenter.ChatMark() { Partners = Chatters });
+            // A closed window no longer receives messages, and is not kept alive by MsgCenter.
+            MsgCenter.GetMessageEventHandler -= messageReceived;
         }
 
 
@@ -262,7 +265,7 @@ namespace QuaraDex.JPlan.RIA.Message
             newTask.Actor = Cache.AuthenticationCacheManager.Current.GetUser(Chatters[0]);
             MsgCenter.AddLiveWindow(new MsgCenter.ChatMark() { Partners = Chatters });
 
-            MsgCenter.GetMessageEventHandler += new EventHandler<MsgCenter.GetMessageEventArgs>((obj, args) =>
+            messageReceived = new EventHandler<MsgCenter.GetMessageEventArgs>((obj, args) =>
             {
                 if (args.ReceiverObj == MsgCenter.ReceiverType.LiveWindow)
                 {
@@ -282,19 +285,20 @@ namespace QuaraDex.JPlan.RIA.Message
                     }
                 }
             });
+            MsgCenter.GetMessageEventHandler += messageReceived;
         }
 
         private void AddMessageToBoard(string senderName, string content)
         {
             // The markers are checked in this order, so a text containing both "$tid$"
-            // and "$uid$" is treated as a task.
-            if (content.Contains("$tid$"))
+            // and "$uid$" is treated as a task. A marker without its closing pair is plain text.
+            if (content.IndexOf("$tid$") != content.LastIndexOf("$tid$"))
             {
                 AddObjectToBoard("您收到 "+senderName+" 分派给您的任务。", typeof(Run));
                 AddObjectToBoard(" " + content, typeof(Button));
 
             }
-            else if (content.Contains("$uid$"))
+            else if (content.IndexOf("$uid$") != content.LastIndexOf("$uid$"))
             {
                 AddObjectToBoard(" " + senderName + " 邀请您共享窗口...", typeof(Run));
                 AddObjectToBoard(" " + content, typeof(Button));
@@ -397,7 +401,7 @@ namespace QuaraDex.JPlan.RIA.Message
                         btn.Height = 17.5;
                         InlineUIContainer container = new InlineUIContainer();
                         string strMsg = strContent;
-                        if (strMsg.Contains("$tid$"))
+                        if (strMsg.IndexOf("$tid$") != strMsg.LastIndexOf("$tid$"))
                         {
                             // The marker is five characters long, so the id sits between the end
                             // of the first "$tid$" and the start of the last one. For "
@@ -418,7 +422,7 @@ namespace QuaraDex.JPlan.RIA.Message
                                 DesktopManager.Current.OpenWindow("MainApp_TaskEdit", taskArguments);
                             };
                         }
-                        else if (strMsg.Contains("$uid$"))
+                        else if (strMsg.IndexOf("$uid$") != strMsg.LastIndexOf("$uid$"))
                         {
                             int n1 = strMsg.IndexOf("$uid$") + 5;
                             int n2 = strMsg.LastIndexOf("$uid$");
@@ -429,10 +433,21 @@ namespace QuaraDex.JPlan.RIA.Message
                                 proxy = new MessageServiceClient();
                                 proxy.GetDragUCCompleted += new EventHandler<GetDragUCCompletedEventArgs>((drago, drage) => 
                                 {
+                                    if (drage.Error != null)
+                                    {
+                                        MessageBox.Show("共享窗口打开失败！");
+                                        return;
+                                    }
                                     //下载程序集
                                     WebClient client = new WebClient();
                                     client.OpenReadCompleted +=new OpenReadCompletedEventHandler((oo,ee)=>
                                     {
+                                        if (ee.Error != null)
+                                        {
+                                            MessageBox.Show("共享窗口打开失败！");
+                                            btn.IsEnabled = true;
+                                            return;
+                                        }
                                         AssemblyPart part = new AssemblyPart();
                                         // The assembly is read from the same host and port that
                                         // served this application. The shared form is created from

@@ -11,13 +11,13 @@ namespace QuaraDex.JPlan.RIA.Message
     public partial class ICon : UserControl
     {
         /// <summary>
-        /// Applies only when the bound name is non-null and is not the logged-in user. The current
-        /// user's own icon is set to online by the UserName setter instead.
+        /// Another user's icon shows that user's online status; the logged-in user's own icon
+        /// always shows online, whether the name was set through the setter or by binding.
         /// </summary>
         private static void ItemsPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
 
-            if (args.NewValue != null && args.NewValue != Helper.CurrentUser.CurrentLoginUser.SoleName)
+            if (args.NewValue != null && (string)args.NewValue != Helper.CurrentUser.CurrentLoginUser.SoleName)
             {
                 ICon c = (ICon)obj;
 
@@ -31,14 +31,17 @@ namespace QuaraDex.JPlan.RIA.Message
                     c.SetImage("OffLine2");
                 }
             }
+            else if (args.NewValue != null)
+            {
+                ((ICon)obj).SetImage("OnLine2");
+            }
 
 
         }
 
         /// <summary>
-        /// Binding sets the dependency property directly and skips this setter. In that case the
-        /// "own user shows online" branch never runs, and the icon stays empty for the current
-        /// user.
+        /// Binding sets the dependency property directly and skips this setter; the property
+        /// changed callback sets the icon in both cases.
         /// </summary>
         public string UserName
         {
@@ -60,9 +63,9 @@ namespace QuaraDex.JPlan.RIA.Message
         {
             this.InitializeComponent();
 
-            // Each instance subscribes to a static event and never unsubscribes. Every created
-            // icon therefore stays referenced by OnLineUserManage and keeps reacting to updates.
-            OnLineUserManage.UserOnLineStatusUpdateEvent += new EventHandler<OnLineUserManage.UpdateEventArgs>((o, args) =>
+            // The icon listens to the static event only while it is on screen, so a discarded icon
+            // is not kept alive by OnLineUserManage.
+            statusUpdated = new EventHandler<OnLineUserManage.UpdateEventArgs>((o, args) =>
             {
                 if (args.UserName != ""  && args.UserName == this.UserName)
                 {
@@ -81,7 +84,15 @@ namespace QuaraDex.JPlan.RIA.Message
 
    
             });
+            this.Loaded += (o, e) =>
+            {
+                OnLineUserManage.UserOnLineStatusUpdateEvent -= statusUpdated;
+                OnLineUserManage.UserOnLineStatusUpdateEvent += statusUpdated;
+            };
+            this.Unloaded += (o, e) => OnLineUserManage.UserOnLineStatusUpdateEvent -= statusUpdated;
         }
+
+        private EventHandler<OnLineUserManage.UpdateEventArgs> statusUpdated;
 
         /// <summary>
         /// Title:SetImage

@@ -208,8 +208,15 @@ namespace QuaraDex.JPlan.RIA.Message
                                 users += s + ",";
                             }
                         }
-                        // Trims the trailing comma. If every name was dropped, users is empty and
-                        // Substring(0, -1) throws ArgumentOutOfRangeException.
+                        // A lone marker, or a list that names only the signed-in user, names no one
+                        // to chat with, so the message goes to the taskbar like any other.
+                        if (users == "")
+                        {
+                            if (GetMessageEventHandler != null)
+                                GetMessageEventHandler(null, new GetMessageEventArgs(message, ReceiverType.AddMarkLabel));
+                            continue;
+                        }
+                        // Trims the trailing comma.
                         users = users.Substring(0, users.Length - 1);
                         Dictionary<string, string> item = new Dictionary<string, string>();
                         item.Add("partner", users);
@@ -267,9 +274,8 @@ namespace QuaraDex.JPlan.RIA.Message
             bool bFlag = false;
             foreach (ChatMark var in ListOfLiveLabel)
             {
-                // Requires Count == 0 and Contains together, which no list satisfies, so this loop
-                // returns false whenever it runs.
-                if (var.Partners.Count == 0 && var.Partners.Contains(partnerName) == true)
+                // True when any stored label's partner list names partnerName.
+                if (var.Partners.Count > 0 && var.Partners.Contains(partnerName) == true)
                 {
                     bFlag = true;
                     break;
@@ -305,9 +311,8 @@ namespace QuaraDex.JPlan.RIA.Message
             bool bFlag=false;
             foreach (ChatMark var in ListOfLiveWindow)
             {
-                // Has the same combined condition as IsExsitLabel, so this loop also returns false
-                // whenever it runs.
-                if (var.Partners.Count == 0 && var.Partners.Contains(partnerName) == true)
+                // Has the same condition as IsExsitLabel, over the open windows.
+                if (var.Partners.Count > 0 && var.Partners.Contains(partnerName) == true)
                 {
                     bFlag = true;
                     break;
@@ -351,6 +356,8 @@ namespace QuaraDex.JPlan.RIA.Message
 
            proxy.SendMessageCompleted += (o, e) =>
            {
+               if (e.Error != null || !e.Result)
+                   System.Windows.MessageBox.Show("消息发送失败！");
            };
             
             MessageDTO msg = new MessageDTO();

@@ -28,8 +28,8 @@ namespace QuaraDex.JPlan.RIA.Message
         }
 
         /// <summary>
-        /// Runs for every reply, success or failure. A transport error (e.Error set) shows no
-        /// message box, but the fields are still cleared, so the user loses the typed mail.
+        /// Runs for every reply, success or failure. A transport error (e.Error set) is reported
+        /// and keeps the fields, so the user can send the typed mail again.
         /// </summary>
         void proxy_SendMailCompleted(object sender, SendMailCompletedEventArgs e)
         {
@@ -43,6 +43,11 @@ namespace QuaraDex.JPlan.RIA.Message
                 {
                     MessageBox.Show("邮件发送失败！");
                 }
+            }
+            else
+            {
+                MessageBox.Show("邮件发送失败！");
+                return;
             }
 
             this.txtAddress.Text = "";

@@ -31,10 +31,12 @@ namespace QuaraDex.JPlan.RIA.NaviTool
             this.M = 1.7;
             this.Size = 30;
             // Each delivered navigation list is stored before LoadDock runs, because LoadDock
-            // reads NaviMenus.
+            // reads NaviMenus; it replaces the items of an earlier list.
             NaviBar.LoadNaviEventHandler += (obj, arg) =>
                 {
                     this.NaviMenus = arg.NaviList;
+                    this.LayoutRoot.Children.Clear();
+                    this.items.Clear();
                     this.LoadDock();
                 };
         }
@@ -56,10 +58,12 @@ namespace QuaraDex.JPlan.RIA.NaviTool
             this.LayoutRoot.Children.Remove(item);
         }
         /// <summary>
-        /// NaviMenus must be non-null here; a null list throws NullReferenceException.
+        /// Adds nothing until a navigation list has been delivered.
         /// </summary>
         private void LoadDock()
         {
+            if (NaviMenus == null)
+                return;
             foreach (var item in NaviMenus)
             {
                 var btn = new NaviTool.SilverDockItem() { NaviMenu = item };

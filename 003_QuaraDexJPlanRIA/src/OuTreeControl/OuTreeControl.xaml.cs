@@ -26,9 +26,10 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
             // Requests use the client HTTP stack instead of the browser stack. This registration
             // applies to the whole application, not just this control.
             System.Net.WebRequest.RegisterPrefix("https://", System.Net.Browser.WebRequestCreator.ClientHttp); 
-            // When online status changes, each affected unit is re-sorted by its Code. This
-            // subscription is static and stays in place after the control is discarded.
-            OnLineUserManage.UserOnLineStatusUpdateEvent += (o, e) =>
+            // When online status changes, each affected unit is re-sorted by its Code. The static
+            // event is listened to only while the control is on screen, so a discarded control is
+            // not kept alive by it.
+            statusUpdated = (o, e) =>
             {
                 string[] ouCodes = e.OuCode;
                 for (int i = 0; i < ouCodes.Length; i++)
@@ -37,7 +38,14 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
                     OnLineUserManage.SetOrderByHeader(ouCode, OuTreeView);
                 }
             };
+            this.Loaded += (o, e) =>
+            {
+                OnLineUserManage.UserOnLineStatusUpdateEvent -= statusUpdated;
+                OnLineUserManage.UserOnLineStatusUpdateEvent += statusUpdated;
+            };
+            this.Unloaded += (o, e) => OnLineUserManage.UserOnLineStatusUpdateEvent -= statusUpdated;
         }
+        private EventHandler<OnLineUserManage.UpdateEventArgs> statusUpdated;
         #endregion 构造函数
 
         #region 属性
@@ -154,11 +162,12 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// </summary>
         public void Clear()
         {
-            // Only the selections and the expand records are cleared. The tree nodes themselves
-            // stay in place.
+            // The selections, the expand records and the tree nodes are cleared together, so no
+            // node that was already expanded is left without its placeholder.
             this.OuTreeListValue.Clear();
             this.UserInfoListValue.Clear();
             IsExpand.Clear();
+            this.OuTreeView.Items.Clear();
         }
         #endregion 公用方法
 
@@ -346,11 +355,10 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
                         List<TreeViewItem> treeItem;
                         if (this.item != null)
                         {
-                            // Users are matched against the node's existing children by header
-                            // text. A user whose display name equals any existing child's header
-                            // is not added, so two users with the same DisplayName show as one
-                            // entry.
-                            treeItem = this.item.Items.Cast<TreeViewItem>().Where(a => a.Header.ToString() == item.Header.ToString()).ToList();
+                            // Users are matched against the node's existing user children by
+                            // SoleName, so a user already shown is not added twice, while users
+                            // that share a display name, or a unit's name, each get a node.
+                            treeItem = this.item.Items.Cast<TreeViewItem>().Where(a => a.DataContext is UserDTO && ((UserDTO)a.DataContext).SoleName == userInfo.SoleName).ToList();
                             if (treeItem.Count == 0)
                             {
                                 this.item.Items.Add(item);

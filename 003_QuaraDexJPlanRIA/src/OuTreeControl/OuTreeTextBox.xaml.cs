@@ -23,9 +23,9 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         /// <summary>
         /// 判断是否要加载“组”
         /// </summary>
-        public static readonly DependencyProperty IsLoadGroupProperty = DependencyProperty.Register("IsLoadGroup", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false));
-        public static readonly DependencyProperty IsLoadPositionProperty = DependencyProperty.Register("IsLoadPosition", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false));
-        public static readonly DependencyProperty IsLoadUserProperty = DependencyProperty.Register("IsLoadUser", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false));
+        public static readonly DependencyProperty IsLoadGroupProperty = DependencyProperty.Register("IsLoadGroup", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false, (d, e) => ((OuTreeTextBox)d).outreeWindow.ouTreeControl1.IsLoadGroup = (bool)e.NewValue));
+        public static readonly DependencyProperty IsLoadPositionProperty = DependencyProperty.Register("IsLoadPosition", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false, (d, e) => ((OuTreeTextBox)d).outreeWindow.ouTreeControl1.IsLoadPosition = (bool)e.NewValue));
+        public static readonly DependencyProperty IsLoadUserProperty = DependencyProperty.Register("IsLoadUser", typeof(bool), typeof(OuTreeTextBox), new PropertyMetadata(false, (d, e) => ((OuTreeTextBox)d).outreeWindow.ouTreeControl1.IsLoadUser = (bool)e.NewValue));
 
         
         //存放OU节点
@@ -67,8 +67,8 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         public bool IsLoadGroup
         {
             get { return (bool)GetValue(IsLoadGroupProperty); }
-            // Only this wrapper passes the value on to the tree control. A value set by binding,
-            // style or SetValue reaches the dependency property but not ouTreeControl1.
+            // The property changed callback passes the value on to the tree control, however it
+            // is set.
             set { SetValue(IsLoadGroupProperty, value);outreeWindow.ouTreeControl1.IsLoadGroup=value; }
         }
         /// <summary>
@@ -230,9 +230,10 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
 
             if (ouStackPanel.Children.Count != 0)
             {
-                // Each entry is two children, so Count/2 is the number of entries left. The
-                // control shrinks by one row when that number is a multiple of 4, for example 8.
-                if ((ouStackPanel.Children.Count()/2)%4 == 0)
+                // Each entry is two children, so Count/2 is the number of entries left. A row was
+                // added at entry 4, 8, 12 and so on, so the control shrinks by one row when the
+                // number left is one short of those, for example 3 or 7.
+                if ((ouStackPanel.Children.Count()/2)%4 == 3)
                 {
                     LayoutRoot.Height -= 35; ouStackPanel.Height -= 25;
                 }

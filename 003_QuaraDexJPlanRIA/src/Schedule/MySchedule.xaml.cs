@@ -59,6 +59,11 @@ namespace QuaraDex.JPlan.RIA.Schedule
             ScheduleServiceClient scheduleClient = new ScheduleServiceClient();
             scheduleClient.GetAppointmentListCompleted += new EventHandler<GetAppointmentListCompletedEventArgs>((sender, e) =>
                     {
+                        if (e.Error != null)
+                        {
+                            MessageBox.Show("日程加载失败！");
+                            return;
+                        }
                         ObservableCollection<AppointmentDTO> lists = e.Result;
                         this.theScheduler.Resources = new System.Windows.ResourceDictionary();
                         foreach (AppointmentDTO dto in lists)
@@ -76,7 +81,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             JAppointment appointment = e.Appointment as JAppointment;
             appointment.OwnerId = OwnerId;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show("添加成功！");});            
+            client.CreateAppointmentCompleted+=((sender1, e1) =>{MessageBox.Show(e1.Error == null ? "添加成功！" : "添加失败！");});            
             client.CreateAppointmentAsync(ScheduleHelper.ConvertAppointmentToNewData(appointment));
         }
 
@@ -84,7 +89,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
         {
             JAppointment appointment = e.Appointment as JAppointment;
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("删除成功！"); });            
+            client.DeleteAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "删除成功！" : "删除失败！"); });            
             client.DeleteAppointmentAsync(new Guid(appointment.UniqueId));
         }
 
@@ -98,7 +103,7 @@ namespace QuaraDex.JPlan.RIA.Schedule
             Guid id = new Guid(appointment.UniqueId);
             AppointmentDTO dto = ScheduleHelper.ConvertAppointmentToNewData(appointment);
             ScheduleServiceClient client = new ScheduleServiceClient();
-            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show("编辑成功！"); });            
+            client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "编辑成功！" : "编辑失败！"); });            
             client.ModifyAppointmentAsync(dto);
         }
 

@@ -46,11 +46,16 @@ namespace QuaraDex.JPlan.RIA.Task
         void taskService_GetTasksCompleted(object sender, GetTasksCompletedEventArgs e)
         {
             // Completion is marshalled to the UI thread through the dispatcher, because
-            // ItemsSource may only be set there.
-            this.listBox1.Dispatcher.BeginInvoke(() =>
+            // ItemsSource may only be set there. A failed refresh keeps the list shown; the proxy
+            // is closed once it has answered.
+            ((TaskServiceClient)sender).CloseAsync();
+            if (e.Error == null)
             {
-                this.listBox1.ItemsSource = e.Result;
-            });
+                this.listBox1.Dispatcher.BeginInvoke(() =>
+                {
+                    this.listBox1.ItemsSource = e.Result;
+                });
+            }
         }
 
         protected void OpenTaskEdit(TaskDTO dto)
@@ -111,7 +116,8 @@ namespace QuaraDex.JPlan.RIA.Task
 
         public void OnClose()
         {
-
+            // The closed form stops polling.
+            time.Dispose();
         }
         #endregion
 

@@ -36,7 +36,10 @@ namespace QuaraDex.JPlan.RIA.Task
         }
         void taskService_GetTasksCompleted(object sender, GetTasksCompletedEventArgs e)
         {
-            listBox1.Dispatcher.BeginInvoke(() => { this.listBox1.ItemsSource = e.Result; });
+            // A failed refresh keeps the list shown; the proxy is closed once it has answered.
+            ((TaskServiceClient)sender).CloseAsync();
+            if (e.Error == null)
+                listBox1.Dispatcher.BeginInvoke(() => { this.listBox1.ItemsSource = e.Result; });
         }
 
 
@@ -69,6 +72,8 @@ namespace QuaraDex.JPlan.RIA.Task
 
         public void OnClose()
         {
+            // The closed form stops polling.
+            time.Dispose();
         }
 
         protected void OpenTaskEdit(QuaraDex.JPlan.DTO.Task.TaskDTO dto)

@@ -85,7 +85,8 @@ namespace QuaraDex.JPlan.RIA.Task
             task.RequireContent = requireContent.Text;
             task.ResultContent = this.resultContent.Text;
             task.StateInt = (TaskState)this.stateint.SelectedItem;
-            task.PercentComplate = int.Parse(this.percentComplate.Text);
+            // An empty field means nothing is done yet.
+            task.PercentComplate = string.IsNullOrEmpty(this.percentComplate.Text) ? 0 : int.Parse(this.percentComplate.Text);
         }
 
         #region IChildForm 成员
@@ -155,8 +156,8 @@ namespace QuaraDex.JPlan.RIA.Task
                 }
             }
 
-            // The task loads asynchronously, so taskDTO stays null until the reply arrives.
-            // Pressing Edit before then passes null to UpdateTask.
+            // The task loads asynchronously, so taskDTO stays null until the reply arrives;
+            // pressing Edit before then does nothing.
             if (initArguments.ContainsKey("TaskId"))
             {
                 TaskServiceClient client = new TaskServiceClient();
@@ -166,11 +167,13 @@ namespace QuaraDex.JPlan.RIA.Task
         }
 
         TaskDTO taskDTO;
-        /// <summary>
-        /// e.Result is read without checking e.Error, so a failed call raises here.
-        /// </summary>
         private void client_GetTaskCompleted(object sender, GetTaskCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("任务加载失败");
+                return;
+            }
             BindForm(e.Result);
             taskDTO = e.Result;
         }
@@ -200,19 +203,17 @@ namespace QuaraDex.JPlan.RIA.Task
             client.AddTaskAsync(task);
         }
 
-        /// <summary>
-        /// Reports success without checking e.Error, so the message appears even when the add
-        /// failed.
-        /// </summary>
         private void client_AddTaskCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            MessageBox.Show("添加成功");
+            MessageBox.Show(e.Error == null ? "添加成功" : "添加失败");
         }
 
         private void EditBtn_Click(object sender, RoutedEventArgs e)
         {
             // Writes the edits into the loaded object in place, then sends it with the current
             // user's name and the operation text.
+            if (taskDTO == null)
+                return;
             UpdateTask(ref taskDTO);
 
             TaskServiceClient client = new TaskServiceClient(); client.EditTaskCompleted += new EventHandler<AsyncCompletedEventArgs>(client_EditTaskCompleted);
@@ -221,7 +222,7 @@ namespace QuaraDex.JPlan.RIA.Task
 
         private void client_EditTaskCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            MessageBox.Show("修改成功");
+            MessageBox.Show(e.Error == null ? "修改成功" : "修改失败");
         }
     }
 }

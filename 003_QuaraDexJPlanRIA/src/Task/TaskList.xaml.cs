@@ -33,7 +33,10 @@ namespace QuaraDex.JPlan.RIA.Task
 
         void taskService_GetTasksCompleted(object sender, GetTasksCompletedEventArgs e)
         {
-            dataGrid1.ItemsSource = e.Result;
+            if (e.Error == null)
+                dataGrid1.ItemsSource = e.Result;
+            else
+                MessageBox.Show("任务列表加载失败");
         }
 
         /// <summary>

@@ -74,11 +74,14 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
         {
             InitializeComponent();
             // The list is loaded as the form is created. The grid stays empty until the async call
-            // returns; the result is bound as it comes back, with no error check.
+            // returns; the result is bound as it comes back, and a failed call is reported.
             AuthenticationServiceClient client = new AuthenticationServiceClient();
             client.GetAddressBookListCompleted += (o, eve) =>
             {
-                AddressBookDataGrid.ItemsSource = eve.Result;
+                if (eve.Error == null)
+                    AddressBookDataGrid.ItemsSource = eve.Result;
+                else
+                    MessageBox.Show("通讯录加载失败");
             };
             client.GetAddressBookListAsync();
 

@@ -67,8 +67,17 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
 
                         client.ModifyUserPasswordCompleted += (oj, eve) =>
                             {
+                                // The user keeps a hash, as the old-password check above compares
+                                // hashes: the old one until the new one has been hashed.
+                                userDto.Password = eventargs.Result.ToString();
                                 if (eve.Error == null)
                                 {
+                                    AuthenticationServiceClient hashClient = new AuthenticationServiceClient();
+                                    hashClient.PasswordMD5Completed += (oh, eh) =>
+                                        {
+                                            if (eh.Error == null) userDto.Password = eh.Result;
+                                        };
+                                    hashClient.PasswordMD5Async(resetPasswordString);
                                     MessageBox.Show("修改成功");
                                     CurrentDesktopManager.CloseWindow(this);
                                 }
@@ -78,6 +87,10 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                                 }
                             };
                         client.ModifyUserPasswordAsync(userDto);
+                    }
+                    else
+                    {
+                        MessageBox.Show("修改失败");
                     }
                 };
             client.PasswordMD5Async(oldPasswordString);

@@ -100,6 +100,11 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
 
                             client.PasswordMD5Completed += (o, eventargs) =>
                                                                 {
+                                                                    if (eventargs.Error != null)
+                                                                    {
+                                                                        MessageBox.Show("添加失败");
+                                                                        return;
+                                                                    }
                                                                     UserDTO dto =ReturnUserDTO();
                                                                     dto.Id=Guid.NewGuid();
                                                                     dto.Password = eventargs.Result;
@@ -170,7 +175,9 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
             dto.Mobile = this.MobileTextBox.Text;
             dto.IM = this.IMTextBox.Text;
             dto.IsOnline = "";
-            dto.IsDisabled = false;
+            // A new user starts enabled; an edited one keeps its disabled flag.
+            if (type == 0)
+                dto.IsDisabled = false;
             return dto;
         }
 

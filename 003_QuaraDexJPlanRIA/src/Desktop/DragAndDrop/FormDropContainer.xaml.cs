@@ -62,6 +62,7 @@ namespace QuaraDex.JPlan.RIA.Desktop.DragAndDrop
             }
             else if (e.Options.Status == DragStatus.DropComplete)
             {
+                this.DropContainerBorder.Style = (Style)Application.Current.Resources["DropContainerBorderNormal"];
                 FormDragTag dragTag = e.Options.Source as FormDragTag;
 
                 if (dragTag != null)
