@@ -275,7 +275,7 @@ namespace QuaraDex.JPlan.RIA.Message
             foreach (ChatMark var in ListOfLiveLabel)
             {
                 // True when any stored label's partner list names partnerName.
-                if (var.Partners.Count > 0 && var.Partners.Contains(partnerName) == true)
+                if (var.Partners.Contains(partnerName) == true)
                 {
                     bFlag = true;
                     break;
@@ -312,7 +312,7 @@ namespace QuaraDex.JPlan.RIA.Message
             foreach (ChatMark var in ListOfLiveWindow)
             {
                 // Has the same condition as IsExsitLabel, over the open windows.
-                if (var.Partners.Count > 0 && var.Partners.Contains(partnerName) == true)
+                if (var.Partners.Contains(partnerName) == true)
                 {
                     bFlag = true;
                     break;
