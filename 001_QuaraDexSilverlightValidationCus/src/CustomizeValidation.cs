@@ -125,14 +125,12 @@ namespace QuaraDex.Silverlight.Validation.CustomizeValidationFramework
         }
 
         /// <summary>
-        /// 不为空
+        /// 为空
         /// </summary>
         /// <param name="inputText"></param>
         /// <returns></returns>
-        public static bool IsNotNull(this string inputText)
+        public static bool IsNullOrEmpty(this string inputText)
         {
-            // Returns true when the text is null or empty, which is the opposite of what the name
-            // reads as.
             if (string.IsNullOrEmpty(inputText))
                 return true;
             else
@@ -210,9 +208,7 @@ namespace QuaraDex.Silverlight.Validation.CustomizeValidationFramework
             double number;
             if (double.TryParse(inputText, out number))
             {
-                // The text is parsed a second time here with Convert, which is the same value
-                // TryParse already produced.
-                if (Convert.ToDouble(inputText) < Min || Convert.ToDouble(inputText) > Max) vdate = false;
+                if (number < Min || number > Max) vdate = false;
             }
             else
             {

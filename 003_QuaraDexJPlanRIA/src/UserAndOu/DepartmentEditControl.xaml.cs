@@ -47,9 +47,9 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
             var valid = true;
-            // IsNotNull decides whether the short-name validation message is shown; the long name
+            // IsNullOrEmpty decides whether the short-name validation message is shown; the long name
             // is only checked when this branch is not taken.
-            if ((SortTextBox.Text).IsNotNull())
+            if ((SortTextBox.Text).IsNullOrEmpty())
             {
                 SortTextBox.SetValidation("请输入短名");
                 SortTextBox.ShowValidation();
@@ -61,7 +61,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                 {
                     SortTextBox.ClearValidation();
                 }
-                if (LongNameTextBox.Text.IsNotNull())
+                if (LongNameTextBox.Text.IsNullOrEmpty())
                 {
                     LongNameTextBox.SetValidation("请输入长名");
                     LongNameTextBox.ShowValidation();

@@ -40,7 +40,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
             bool IsValid = true;
-            if (this.LoginNameTextBox.Text.IsNotNull())
+            if (this.LoginNameTextBox.Text.IsNullOrEmpty())
             {
                 this.LoginNameTextBox.SetValidation("请输入登陆名");
                 this.LoginNameTextBox.ShowValidation();
@@ -52,7 +52,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                 {
                     this.LoginNameTextBox.ClearValidation();
                 }
-                if (this.DisplayTextBox.Text.IsNotNull())
+                if (this.DisplayTextBox.Text.IsNullOrEmpty())
                 {
                     this.DisplayTextBox.SetValidation("请输入姓名");
                     this.DisplayTextBox.ShowValidation();
@@ -65,7 +65,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                         this.DisplayTextBox.ClearValidation();
                     }
                     if(type==0)
-                    if (this.UserPassworkBox.Password.IsNotNull())
+                    if (this.UserPassworkBox.Password.IsNullOrEmpty())
                     {
                         this.UserPassworkBox.SetValidation("请输入密码");
                         this.UserPassworkBox.ShowValidation();
@@ -79,7 +79,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                             this.UserPassworkBox.ClearValidation();
                         }
                     }
-                    if (this.EmailTextBox.Text.IsNotNull())
+                    if (this.EmailTextBox.Text.IsNullOrEmpty())
                     {
                         this.EmailTextBox.SetValidation("请输入Email");
                         this.EmailTextBox.ShowValidation();
