@@ -85,7 +85,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
 
         public void ChangeToDefault()
         {
-            this.ChangeStypeToDefault();
+            this.ChangeStyleToDefault();
             this.IsPitchOn = false;
         }
 
@@ -111,7 +111,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
             borderPar.Background = Application.Current.Resources["barTagPitchOnBrush"] as Brush;
         }
 
-        private void ChangeStypeToDefault()
+        private void ChangeStyleToDefault()
         {
             borderPar.Background = Application.Current.Resources["barTagNormalBrush"] as Brush;
         }
@@ -145,7 +145,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
             if (isPitchOn)
                 this.ChangeStyleToPitchOn();
             else
-                this.ChangeStypeToDefault();
+                this.ChangeStyleToDefault();
         }
 
         /// <summary>

@@ -605,8 +605,7 @@ namespace QuaraDex.JPlan.RIA.Desktop
         /// <summary>
         /// Tiles the visible windows in two columns of (count + 1) / 2 rows. A single window fills
         /// the whole area. For example, 5 windows on 1000 x 600 give 3 rows: each window is 490 x
-        /// 190, and the last cell stays empty. Each cell has 10 pixels subtracted for spacing. The
-        /// loop variable names are swapped: i is the column and j is the row.
+        /// 190, and the last cell stays empty. Each cell has 10 pixels subtracted for spacing.
         /// </summary>
         public void ArrangeAllWindow()
         {
@@ -631,23 +630,23 @@ namespace QuaraDex.JPlan.RIA.Desktop
             double height = _windowCanvas.ActualHeight;
 
             //获取排列列数
-            int lineCount = 1;
             int columnCount = 1;
+            int rowCount = 1;
             if (count != 1)
             {
-                lineCount = 2;
-                columnCount = (count + 1) / 2;
+                columnCount = 2;
+                rowCount = (count + 1) / 2;
             }
 
             //开始排列窗口
             int index = 0;
-            for (int j = 0; j < columnCount; j++)
+            for (int j = 0; j < rowCount; j++)
             {
-                for (int i = 0; i < lineCount; i++)
+                for (int i = 0; i < columnCount; i++)
                 {
                     //计算窗口大小
-                    double h = height / columnCount - 10;
-                    double w = width / lineCount - 10;
+                    double h = height / rowCount - 10;
+                    double w = width / columnCount - 10;
 
                     //窗口起始位置
                     double x = w * i + 5;

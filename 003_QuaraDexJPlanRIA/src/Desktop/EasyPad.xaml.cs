@@ -37,41 +37,37 @@ namespace QuaraDex.JPlan.RIA.Desktop
             };
 
             FormDropContainer c = new FormDropContainer(this);
-            EventHandler<FormDropCompleteEventArgs> h1 = (o, e) =>
+            c.OnFormDropComplete += (o, e) =>
             {
                 AddCanvas(canvas1, e.TargetChildForm);
             };
-            c.OnFormDropComplete += h1;
             cList.Add(c);
             canvas1.Children.Add(c);
 
 
             c = new FormDropContainer(this);
-            EventHandler<FormDropCompleteEventArgs> h2 = (o, e) =>
+            c.OnFormDropComplete += (o, e) =>
             {
                 AddCanvas(canvas2, e.TargetChildForm);
             };
-            c.OnFormDropComplete += h2;
             cList.Add(c);
             canvas2.Children.Add(c);
 
 
             c = new FormDropContainer(this);
-            EventHandler<FormDropCompleteEventArgs> h3 = (o, e) =>
+            c.OnFormDropComplete += (o, e) =>
             {
                 AddCanvas(canvas3, e.TargetChildForm);
             };
-            c.OnFormDropComplete += h3;
             cList.Add(c);
             canvas3.Children.Add(c);
 
 
             c = new FormDropContainer(this);
-            EventHandler<FormDropCompleteEventArgs> h4 = (o, e) =>
+            c.OnFormDropComplete += (o, e) =>
             {
                 AddCanvas(canvas4, e.TargetChildForm);
             };
-            c.OnFormDropComplete += h4;
             cList.Add(c);
             canvas4.Children.Add(c);
         }

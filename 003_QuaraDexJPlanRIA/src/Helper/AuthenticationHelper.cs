@@ -112,8 +112,8 @@ namespace QuaraDex.JPlan.RIA.Helper
                 // term.
                 if (i == 0)
                 {
-                    strValue = item.Key.ToString();
-                    strOper = item.Value.ToString();
+                    strValue = item.Key;
+                    strOper = item.Value;
                 }
                 else
                 {
@@ -236,10 +236,10 @@ namespace QuaraDex.JPlan.RIA.Helper
             // the current login user.
             if(!string.IsNullOrEmpty(_loginName))
             {
-                return ((UserAndOuDTO)AuthenticationCacheManager.Current.UserDictionary[_loginName]).Roles;
+                return AuthenticationCacheManager.Current.UserDictionary[_loginName].Roles;
             }
             else{
-                return ((UserAndOuDTO)CurrentUser.CurrentLoginUser).Roles;
+                return CurrentUser.CurrentLoginUser.Roles;
             }
         }
       

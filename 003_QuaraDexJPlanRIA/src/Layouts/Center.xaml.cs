@@ -73,9 +73,7 @@ namespace QuaraDex.JPlan.RIA.Layouts
             Item MyTasksItem = new Item() { ID = "MyTasks",Text="我的任务",
                 IconPath = "/Resources/Common/Icon/Icon-settings.png"};
              MyTasks mytasks = new MyTasks();
-             // Assumes the logged-in user is a UserAndOuDTO; any other type throws
-             // InvalidCastException here.
-             mytasks.BindList(((UserAndOuDTO)CurrentUser.CurrentLoginUser).SoleName);
+             mytasks.BindList(CurrentUser.CurrentLoginUser.SoleName);
             MyTasksItem.Body = mytasks;
             rightDockList.Add(MyTasksItem);
 

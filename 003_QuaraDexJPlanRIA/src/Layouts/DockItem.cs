@@ -37,11 +37,11 @@ namespace QuaraDex.JPlan.RIA.Layouts
             set { _id = value; }
         }
 
-        private string _iconPaht;
-        public string IconPaht
+        private string _iconPath;
+        public string IconPath
         {
-            get { return _iconPaht; }
-            set { _iconPaht = value; }
+            get { return _iconPath; }
+            set { _iconPath = value; }
         }
 
         

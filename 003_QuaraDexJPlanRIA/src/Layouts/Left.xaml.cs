@@ -171,13 +171,13 @@ namespace QuaraDex.JPlan.RIA.Layouts
                 // Everything fits: the "more" row collapses to height 0 and all icons are shown as
                 // plain images instead of buttons.
                 LayoutRoot.RowDefinitions[1].Height = new GridLength(0);
-                foreach (string sender in this.shortcutList)
+                foreach (string shortcut in this.shortcutList)
                 {
                     Image img = new Image();
                     img.Margin = new Thickness(5, 5, 5, 0);
                     img.Width = 40;
                     img.Height = 40;
-                    img.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/QuaraDex.JPlan.RIA;component/Themes/Image/Shortcut/" + sender, UriKind.RelativeOrAbsolute));
+                    img.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/QuaraDex.JPlan.RIA;component/Themes/Image/Shortcut/" + shortcut, UriKind.RelativeOrAbsolute));
                     this.ShortcutContainer.Children.Add(img);
                 }
             }

@@ -132,11 +132,11 @@ namespace QuaraDex.JPlan.RIA.Message
             // A fixed id, so every chat window reports the same ChildFormId.
             get { return "MainApp_Chat"; }
         }
-        private string cl;
+        private string _initExpr;
         public string InitExpr
         {
-            get { return cl; }
-            set { cl = value; }
+            get { return _initExpr; }
+            set { _initExpr = value; }
         }
         private string _title = "聊天窗口";
         public string Title
@@ -177,11 +177,11 @@ namespace QuaraDex.JPlan.RIA.Message
             }
         }
 
-        private IDesktopManager cm;
+        private IDesktopManager _currentDesktopManager;
         public IDesktopManager CurrentDesktopManager
         {
-            get { return cm; }
-            set { cm = value; }
+            get { return _currentDesktopManager; }
+            set { _currentDesktopManager = value; }
         }
 
         public void OnClose()
@@ -457,8 +457,6 @@ namespace QuaraDex.JPlan.RIA.Message
 
                                         //初始化组件
                                         UserControl uc = asmbly.CreateInstance(drage.Result.ClassName) as UserControl;
-                                        double wid = drage.Result.Height;
-                                        double hei = drage.Result.Width;
 
                                         // The width is set to 800 here, not derived from the
                                         // registered size.
@@ -549,22 +547,22 @@ namespace QuaraDex.JPlan.RIA.Message
             {
             }
         }
-        private double CHARHEIGHT = 0; 
-        private double ZEROFOROK = 0;
+        private double _contentHeight = 0; 
+        private double _scrollCorrection = 0;
         private void txtChatContent_ContentChanged(object sender, ContentChangedEventArgs e)
         {
             // Every content change is counted as one line of 17.5, the same height given to inline
             // buttons. After 10 additions the total is 175, which exceeds the 160 viewer height.
             // The board is then grown to 8000 and scrolled to 175 - 160 - 1.5 = 13.5.
-            CHARHEIGHT = CHARHEIGHT + (double)17.5;
+            _contentHeight = _contentHeight + 17.5;
 
-            if (CHARHEIGHT > svChatContent.Height)
+            if (_contentHeight > svChatContent.Height)
             {
-                txtChatContent.Height = (double)8000;
+                txtChatContent.Height = 8000;
                 // This offset grows by 1.5 on each overflowing change, so the scroll position
                 // falls slightly further behind the counted height each time.
-                ZEROFOROK = ZEROFOROK + 1.5;
-                svChatContent.ScrollToVerticalOffset(CHARHEIGHT - svChatContent.Height - ZEROFOROK);
+                _scrollCorrection = _scrollCorrection + 1.5;
+                svChatContent.ScrollToVerticalOffset(_contentHeight - svChatContent.Height - _scrollCorrection);
             }
 
             // Blocks are appended only after IsReadOnly is set to false, and this handler puts it

@@ -48,7 +48,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
 				}
 			}
 
-			return query.OrderBy(c => c.Code).ToList(); ;
+			return query.OrderBy(c => c.Code).ToList();
 		}
 	}
 }

@@ -215,11 +215,11 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
             // when it is empty only units whose ParentCode equals the empty string become roots.
             if (string.IsNullOrEmpty(OuCode) || IsLoadParentTree)
             {
-                resultFor = ouList.Where(forumInfo => forumInfo.ParentCode == parentID).ToList();
+                resultFor = ouList.Where(ou => ou.ParentCode == parentID).ToList();
             }
             else
             {
-                resultFor = ouList.Where(forumInfo => forumInfo.ParentCode == parentID).ToList();
+                resultFor = ouList.Where(ou => ou.ParentCode == parentID).ToList();
                 IsLoadParentTree = true;
             }
             AddTree(resultFor, treeViewItem);
@@ -234,14 +234,14 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
         {
             if (result.Count > 0)
             {
-                foreach (OrganizationDTO wdgkManageInfo in result)
+                foreach (OrganizationDTO organization in result)
                 {
                     // The node Name is the unit Code. The expand bookkeeping and the online status
                     // reordering find nodes by this value.
                     TreeViewItem treeNode = new TreeViewItem();
-                    treeNode.Name = wdgkManageInfo.Code;
-                    treeNode.Header = wdgkManageInfo.SortName;
-                    treeNode.DataContext = wdgkManageInfo;
+                    treeNode.Name = organization.Code;
+                    treeNode.Header = organization.SortName;
+                    treeNode.DataContext = organization;
                     if (this.IsCheckboxVisable)
                     {
                         treeNode.ItemContainerStyle = this.Resources["ItemStyle"] as System.Windows.Style;
@@ -270,7 +270,7 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
                     }
                     // All child units are built when the tree loads, not when a node is opened.
                     // Only users are loaded on expansion.
-                    AddTreeNode(wdgkManageInfo.Code, treeNode);
+                    AddTreeNode(organization.Code, treeNode);
                 }
             }
         }
@@ -510,15 +510,14 @@ namespace QuaraDex.JPlan.RIA.OuTreeControl
             try
             {
                 tsD = tsT.Subtract(tsT2);
-                int days = tsD.Hours;
-                int cens = tsD.Minutes;
+                int hours = tsD.Hours;
+                int minutes = tsD.Minutes;
                 int secs = tsD.Seconds;
                 int mills = tsD.Milliseconds;
-                string time = days + ":" + cens + ":" + secs + "." + mills;
                 // Hours, minutes, seconds and milliseconds are combined into milliseconds. For
                 // example, 0:1:2.5 gives 60000 + 2000 + 5 = 62005. The days part of the span is
                 // not included.
-                iResult = days * 3600 * 1000 + cens * 60 * 1000 + secs * 1000 + mills;
+                iResult = hours * 3600 * 1000 + minutes * 60 * 1000 + secs * 1000 + mills;
 
             }
             catch (Exception e)

@@ -15,7 +15,7 @@ namespace QuaraDex.JPlan.RIA.Task
     public partial class MyTaskList : UserControl, IChildForm
     {
         private string _CurrentlyUserId = null;
-        private Timer time;
+        private Timer timer;
         private Guid taskid;
         private DateTime shangnow;
         public MyTaskList()
@@ -24,7 +24,7 @@ namespace QuaraDex.JPlan.RIA.Task
             // First refresh fires 10 s after construction, then every 20 s, on a thread-pool
             // thread; until InitForm runs, _CurrentlyUserId is still null and the timer passes
             // null to BindList.
-            time = new Timer(new TimerCallback(Timer_CallBack), null, 10000, 20000);
+            timer = new Timer(new TimerCallback(Timer_CallBack), null, 10000, 20000);
         }
 
         private void Timer_CallBack(object obj)
@@ -92,11 +92,11 @@ namespace QuaraDex.JPlan.RIA.Task
         {
             get { return this.defaultHeight; }
         }
-        private QuaraDex.JPlan.IRIA.IDesktopManager dl;
+        private QuaraDex.JPlan.IRIA.IDesktopManager currentDesktopManager;
         public QuaraDex.JPlan.IRIA.IDesktopManager CurrentDesktopManager
         {
-            get { return this.dl; }
-            set { this.dl = value; }
+            get { return this.currentDesktopManager; }
+            set { this.currentDesktopManager = value; }
         }
         public void InitForm(Dictionary<string, string> initArguments)
         {
@@ -107,17 +107,17 @@ namespace QuaraDex.JPlan.RIA.Task
             BindList(_CurrentlyUserId);
         }
 
-        private string dm;
+        private string initExpr;
         public string InitExpr
         {
-            get { return this.dm; }
-            set { this.dm = value; }
+            get { return this.initExpr; }
+            set { this.initExpr = value; }
         }
 
         public void OnClose()
         {
             // The closed form stops polling.
-            time.Dispose();
+            timer.Dispose();
         }
         #endregion
 
@@ -166,7 +166,6 @@ namespace QuaraDex.JPlan.RIA.Task
             try
             {
                 ts3 = ts1.Subtract(ts2);
-                String s = ts3.Hours.ToString() + ":" + ts3.Minutes.ToString() + ":" + ts3.Seconds.ToString() + "." + ts3.Milliseconds.ToString();
                 // Example: a span of 0:00:01.250 gives 1*1000 + 250 = 1250.
                 result = ts3.Hours * 3600 * 1000 + ts3.Minutes * 60 * 1000 + ts3.Seconds * 1000 + ts3.Milliseconds;
             }
