@@ -14,7 +14,7 @@ namespace QuaraDex.JPlan.RIA.Message
         /// Another user's icon shows that user's online status; the logged-in user's own icon
         /// always shows online, whether the name was set through the setter or by binding.
         /// </summary>
-        private static void ItemsPropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
+        private static void UserNamePropertyChangedCallback(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
 
             if (args.NewValue != null && (string)args.NewValue != Helper.CurrentUser.CurrentLoginUser.SoleName)
@@ -57,7 +57,7 @@ namespace QuaraDex.JPlan.RIA.Message
         }
 
         public static readonly DependencyProperty UserNameProperty =
-            DependencyProperty.Register("UserName", typeof(string), typeof(ICon), new PropertyMetadata(ItemsPropertyChangedCallback));
+            DependencyProperty.Register("UserName", typeof(string), typeof(ICon), new PropertyMetadata(UserNamePropertyChangedCallback));
 
         public ICon()
         {

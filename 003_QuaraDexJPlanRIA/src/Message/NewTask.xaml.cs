@@ -50,8 +50,7 @@ namespace QuaraDex.JPlan.RIA.Message
 
                 TaskServiceClient client = new TaskServiceClient();
                 client.AddTaskAsync(task);
-                string vr = task.Id.ToString();
-                return vr;
+                return task.Id.ToString();
             }
             catch
             {

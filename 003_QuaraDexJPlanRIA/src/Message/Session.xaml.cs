@@ -44,7 +44,7 @@ namespace QuaraDex.JPlan.RIA.Message
             }
             // Relative pack-style URIs resolve against this assembly's embedded Themes/Image
             // resources.
-            this.imageExand.Source = new BitmapImage(new Uri(imageUrl, UriKind.Relative)); ;
+            this.imageExand.Source = new BitmapImage(new Uri(imageUrl, UriKind.Relative));
         }
 
         private void SetExandOn()

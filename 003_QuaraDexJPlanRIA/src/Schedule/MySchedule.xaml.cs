@@ -100,7 +100,6 @@ namespace QuaraDex.JPlan.RIA.Schedule
                 appointment = e.Appointment as JAppointment;
             else
                 appointment = e.ExceptionOccurrence.Master as JAppointment;
-            Guid id = new Guid(appointment.UniqueId);
             AppointmentDTO dto = ScheduleHelper.ConvertAppointmentToNewData(appointment);
             ScheduleServiceClient client = new ScheduleServiceClient();
             client.ModifyAppointmentCompleted += ((sender1, e1) => { MessageBox.Show(e1.Error == null ? "编辑成功！" : "编辑失败！"); });            
@@ -109,12 +108,11 @@ namespace QuaraDex.JPlan.RIA.Schedule
 
         private void theScheduler_AppointmentCreating(object sender, AppointmentCreatingEventArgs e)
         {
-            AppointmentCreatingEventArgs args = e;
             JAppointment newActivity = new JAppointment();
             newActivity.Id = System.Guid.NewGuid();
             newActivity.OwnerId = OwnerId;
             newActivity.TimeMarker = TimeMarkers.Tentative;
-            args.NewAppointment = newActivity;
+            e.NewAppointment = newActivity;
         }
     }
 }

@@ -16,11 +16,11 @@ namespace QuaraDex.JPlan.RIA.Task
 {
     public partial class MyTasks : UserControl, IChildForm
     {
-        private Timer time;
+        private Timer timer;
         public MyTasks()
         {
             InitializeComponent();
-            time = new Timer(new System.Threading.TimerCallback(Timer_CallBack), null, 10000, 20000);
+            timer = new Timer(new System.Threading.TimerCallback(Timer_CallBack), null, 10000, 20000);
         }
 
         private void Timer_CallBack(Object obj)
@@ -73,7 +73,7 @@ namespace QuaraDex.JPlan.RIA.Task
         public void OnClose()
         {
             // The closed form stops polling.
-            time.Dispose();
+            timer.Dispose();
         }
 
         protected void OpenTaskEdit(QuaraDex.JPlan.DTO.Task.TaskDTO dto)
@@ -106,12 +106,12 @@ namespace QuaraDex.JPlan.RIA.Task
                     }
                     else
                     {
-                        taskid = (Guid)dto.Id;
+                        taskid = dto.Id;
                     }
                 }
                 else
                 {
-                    taskid = (Guid)dto.Id;
+                    taskid = dto.Id;
                 }
             }
         }
@@ -126,18 +126,18 @@ namespace QuaraDex.JPlan.RIA.Task
         {
             long sum = -1; // 返回值 
 
-            TimeSpan t1 = new TimeSpan(t.Ticks);
-            TimeSpan t5 = new TimeSpan(t2.Ticks);
-            TimeSpan t3 = TimeSpan.Zero; ;
+            TimeSpan ts1 = new TimeSpan(t.Ticks);
+            TimeSpan ts2 = new TimeSpan(t2.Ticks);
+            TimeSpan ts3 = TimeSpan.Zero;
             try
             {
-                t3 = t1.Subtract(t5);
-                int dd = t3.Hours;
-                int hh = t3.Minutes;
-                int mm = t3.Seconds;
-                int ss = t3.Milliseconds;
+                ts3 = ts1.Subtract(ts2);
+                int hours = ts3.Hours;
+                int minutes = ts3.Minutes;
+                int seconds = ts3.Seconds;
+                int milliseconds = ts3.Milliseconds;
 
-                sum = dd * 3600 * 1000 + hh * 60 * 1000 + mm * 1000 + ss;
+                sum = hours * 3600 * 1000 + minutes * 60 * 1000 + seconds * 1000 + milliseconds;
             }
             catch (Exception exc) { throw new Exception(exc.Message); }
 

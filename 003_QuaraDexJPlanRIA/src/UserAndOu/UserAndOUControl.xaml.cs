@@ -122,7 +122,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                 var userProperty = new MenuItem();
                 userProperty.Header = "属性";
                 userProperty.DataContext = cam;
-                userProperty.Click += UserTtem_Click;
+                userProperty.Click += UserItem_Click;
 
                 context.Items.Add(rePassWordItem);
                 context.Items.Add(userProperty);
@@ -172,7 +172,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
 
         }
 
-        private void UserTtem_Click(object sender, System.Windows.RoutedEventArgs e)
+        private void UserItem_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             var item = sender as MenuItem;
             ChildAndMember camDTO = item.DataContext as ChildAndMember;

@@ -26,7 +26,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
         private void InitData()
         {
             PasswordTextBlock.Visibility = Visibility.Collapsed;
-            UserPassworkBox.Visibility = Visibility.Collapsed;
+            UserPasswordBox.Visibility = Visibility.Collapsed;
             PassWordRow.Height = new System.Windows.GridLength(1);
             this.LoginNameTextBox.Text = UserDTO.SoleName;
             this.LoginNameTextBox.IsReadOnly = true;
@@ -65,10 +65,10 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                         this.DisplayTextBox.ClearValidation();
                     }
                     if(type==0)
-                    if (this.UserPassworkBox.Password.IsNullOrEmpty())
+                    if (this.UserPasswordBox.Password.IsNullOrEmpty())
                     {
-                        this.UserPassworkBox.SetValidation("请输入密码");
-                        this.UserPassworkBox.ShowValidation();
+                        this.UserPasswordBox.SetValidation("请输入密码");
+                        this.UserPasswordBox.ShowValidation();
                         IsValid = false;
                         return;
                     }
@@ -76,7 +76,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                     {
                         if (IsValid)
                         {
-                            this.UserPassworkBox.ClearValidation();
+                            this.UserPasswordBox.ClearValidation();
                         }
                     }
                     if (this.EmailTextBox.Text.IsNullOrEmpty())
@@ -127,7 +127,7 @@ namespace QuaraDex.JPlan.RIA.UserAndOu
                                                                             };
                                                                     client.CreateUserAsync(dto);
                                                                 };
-                            client.PasswordMD5Async(this.UserPassworkBox.Password);
+                            client.PasswordMD5Async(this.UserPasswordBox.Password);
 
                         }
                         else
